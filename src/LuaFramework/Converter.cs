@@ -55,7 +55,7 @@ namespace LuaFramework
         public static float GetBigEndian(float value)
         {
             if (BitConverter.IsLittleEndian)
-                return swapByteOrder((int)value);
+                return swapByteOrder(value);
 
             return value;
         }
@@ -151,6 +151,13 @@ namespace LuaFramework
             byte[] data = BitConverter.GetBytes(value);
             Array.Reverse(data, 0, data.Length);
             return BitConverter.ToDouble(data, 0);
+        }
+
+        static float swapByteOrder(float value)
+        {
+            byte[] data = BitConverter.GetBytes(value);
+            Array.Reverse(data, 0, data.Length);
+            return BitConverter.ToSingle(data, 0);
         }
 
 

@@ -165,7 +165,7 @@ namespace LuaFramework
         /// </summary>
         public const int SynAchievementData                 =  0x03E9;      // 同步成就数据
         public const int UpdateAchievementRes               =  0x03EA;      // 同步新成就
-        public const int HandleUpAchievementReq             =  0x0064;      // 领取成就奖励
+        public const int HandleUpAchievementReq             =  0x03EB;      // 领取成就奖励
         public const int HandleUpAchievementRes             =  0x03EC;      // 领取成就奖励返回
 
         /// <summary>
