@@ -1,0 +1,8 @@
+namespace LuaFramework
+{
+    public class NotiData
+    {
+        public string evName;
+        public object evParam;
+    }
+}

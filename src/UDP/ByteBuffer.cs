@@ -1,0 +1,9 @@
+namespace UDP
+{
+    /// <summary>
+    /// 网络消息数据
+    /// </summary>
+    public class ByteBuffer
+    {
+    }
+}
