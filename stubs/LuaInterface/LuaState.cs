@@ -176,9 +176,10 @@ return wrap, newclass, bindthis, getfunc, runfile, setpath, handler, setmetatabl
             Protected(0, 0);
         }
 
-        // "Module.func" (nested names allowed); null when there is no such function.
+        // "Module.func" (nested names allowed); null when there is no such function or the state is closed.
         public LuaFunction GetFunction(string name)
         {
+            if (lua == null) return null;
             int top = lua.GetTop();
             lua.RawGetInteger(LuaRegistry.Index, refGetFunc);
             lua.PushString(name);
