@@ -1,4 +1,3 @@
-using System;
 using LuaInterface;
 using UnityEngine;
 
@@ -12,23 +11,45 @@ public class LoadingGlobal : MonoBehaviour
     public string nextSceneName;
     public int farm_fid;
 
+    // Handed to the LoadingPanel, which calls it once the target scene has loaded.
+    internal LuaFunction callback;
+    internal LoadingPanel panel;
+    internal string curEvent;
+
     void Awake()
     {
         Instance = this;
+        // 跨场景保留
+        DontDestroyOnLoad(gameObject);
     }
 
+    /// <summary>
+    /// Only records the target and the callback; the caller then switches to the Loading scene.
+    /// </summary>
     public void loadScene(string sceneName, LuaFunction func)
     {
-        throw new NotImplementedException();
+        nextSceneName = sceneName;
+        callback = func;
     }
 
+    /// <summary>
+    /// The same for a farm map, with the farm's id and no callback.
+    /// </summary>
     public void loadMapsScene(string sceneName, int fid)
     {
-        throw new NotImplementedException();
+        loadScene(sceneName, null);
+        farm_fid = fid;
     }
 
+    /// <summary>
+    /// Kept for the next LoadingPanel and shown on the current one, if any.
+    /// </summary>
     public void SetCurEvent(string eventName)
     {
-        throw new NotImplementedException();
+        curEvent = eventName;
+        if (panel != null)
+        {
+            panel.SetCurEvent(eventName);
+        }
     }
 }

@@ -51,7 +51,7 @@ namespace LuaFramework
             // loads and creates "TestPanel".
             string bundleName = name + "Panel";
 
-            if (Parent.Find(name) != null)
+            if (Parent.Find(bundleName) != null)
             {
                 return;
             }
