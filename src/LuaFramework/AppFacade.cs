@@ -1,5 +1,6 @@
-using System;
 using System.Collections.Generic;
+using UDP;
+using UnityEngine;
 
 namespace LuaFramework
 {
@@ -10,6 +11,7 @@ namespace LuaFramework
     {
         private static AppFacade instance;
         private Dictionary<string, object> m_Managers = new Dictionary<string, object>();
+        private GameObject gameManager;
 
         public static AppFacade Instance
         {
@@ -21,6 +23,36 @@ namespace LuaFramework
                 }
                 return instance;
             }
+        }
+
+        /// <summary>
+        /// 启动: 在 "GameManager" 对象上添加全部管理器, GameXyFarmManager 最后 (它一醒来就开始启动流程).
+        /// 再次调用 (重启) 时先销毁旧对象, 清空注册表.
+        /// </summary>
+        public void StartUp()
+        {
+            if (gameManager != null)
+            {
+                Object.Destroy(gameManager);
+            }
+            m_Managers.Clear();
+            gameManager = new GameObject("GameManager");
+            Object.DontDestroyOnLoad(gameManager);
+            AddManager<ResourceManager>();
+            AddManager<PanelManager>();
+            AddManager<NetworkManager>();
+            AddManager<LuaManager>();
+            GameObject sdk = new GameObject("SDKManager");     //平台结果按对象名 "SDKManager" 发回 (UnitySendMessage)
+            sdk.transform.SetParent(gameManager.transform);
+            AddManager<SDKManager>(sdk);
+            AddManager<PurchaseRenvoNorManager>();
+            GetManager<ResourceManager>("ResourceManager").Initialize();   //加载 AssetBundle 清单, 之后才能加载包
+            AddManager<GameXyFarmManager>();
+        }
+
+        private void AddManager<T>(GameObject go = null) where T : Component
+        {
+            m_Managers[typeof(T).Name] = (go ?? gameManager).AddComponent<T>();
         }
 
         /// <summary>
@@ -41,7 +73,17 @@ namespace LuaFramework
         /// </summary>
         public void SendMessageCommand(string name, object body = null)
         {
-            throw new NotImplementedException();
+            switch (name)
+            {
+                case "DispatchMessage":     //网络消息交给 Lua: Network.OnSocket(id, buffer)
+                    KeyValuePair<int, ByteBuffer> msg = (KeyValuePair<int, ByteBuffer>)body;
+                    Util.CallMethod("Network", "OnSocket", msg.Key, msg.Value);
+                    break;
+                case "UpdateMessage":       //解包/更新进度文字, 显示在启动界面
+                    Debug.Log(body);
+                    GameStartUp.Instance.Cur_msg.text = (string)body;
+                    break;
+            }
         }
     }
 }

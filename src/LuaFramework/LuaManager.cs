@@ -1,4 +1,4 @@
-using System;
+using LuaInterface;
 
 namespace LuaFramework
 {
@@ -7,17 +7,41 @@ namespace LuaFramework
     /// </summary>
     public class LuaManager : Manager
     {
+        private LuaState lua;
+
         /// <summary>
-        /// 启动虚拟机
+        /// 启动虚拟机: 脚本在数据目录的 lua/ 下, 注册导出类, 运行 Main.lua
         /// </summary>
         public void InitStart()
         {
-            throw new NotImplementedException();
+            lua = new LuaState();
+            lua.AddSearchPath(Util.DataPath + "lua/");
+            LuaBinder.Bind(lua);
+            lua.DoFile("Main");
         }
 
         public void DoFile(string filename)
         {
-            throw new NotImplementedException();
+            lua.DoFile(filename);
+        }
+
+        /// <summary>
+        /// 调用 Lua 函数 (可带模块名 "Network.Start"); 虚拟机没启动, 没有这个函数或出错时返回 null
+        /// </summary>
+        public object[] CallFunction(string funcName, params object[] args)
+        {
+            if (lua == null)
+            {
+                return null;
+            }
+            LuaFunction func = lua.GetFunction(funcName);
+            if (func == null)
+            {
+                return null;
+            }
+            object[] result = func.Call(args);
+            func.Dispose();
+            return result;
         }
 
         /// <summary>
@@ -25,7 +49,20 @@ namespace LuaFramework
         /// </summary>
         public void Close()
         {
-            throw new NotImplementedException();
+            if (lua != null)
+            {
+                lua.Dispose();
+                lua = null;
+            }
+        }
+
+        void OnDestroy()
+        {
+            //重启时注册表里已经是新的管理器, 旧对象的 GameXyFarmManager 关不到这个虚拟机, 自己关
+            if (facade.GetManager<LuaManager>("LuaManager") != this)
+            {
+                Close();
+            }
         }
     }
 }

@@ -80,6 +80,8 @@ namespace LuaInterface
         public static Delegate CheckDelegate<T>(IntPtr L, int pos)
         {
             if (typeof(T) != typeof(Action)) throw new NotSupportedException("delegate type " + typeof(T).FullName);
+            Lua l = Lua.FromIntPtr(L);
+            if (l.Type(pos) == LuaType.UserData && LuaState.Get(l).ObjectAt(l, pos) is Action pushed) return pushed;   // a delegate that C# pushed comes back as itself
             LuaFunction f = CheckLuaFunction(L, pos);
             if (f == null) return null;
             Action a = () => f.Call();

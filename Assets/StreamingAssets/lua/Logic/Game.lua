@@ -1,0 +1,3 @@
+-- 游戏逻辑
+Game = {}
+print("Logic/Game loaded")

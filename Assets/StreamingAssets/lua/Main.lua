@@ -1,0 +1,3 @@
+-- 虚拟机启动时运行 (LuaManager.InitStart): 载入 C# 按名字调用的模块
+require "Logic/PlayerModel"
+print("Lua started")
