@@ -34,13 +34,15 @@ namespace Farm.Tests
             return data;
         }
 
-        /// <summary>Steps frames until the condition holds; false when max frames pass first.</summary>
+        /// <summary>Steps frames until the condition holds; false when max frames pass first. A frame
+        /// takes at least a millisecond, so real sockets and HTTP get time to answer.</summary>
         public static bool StepUntil(Func<bool> condition, int maxFrames = 3000)
         {
             for (int i = 0; i < maxFrames; i++)
             {
                 if (condition()) return true;
                 EngineLoop.Step();
+                System.Threading.Thread.Sleep(1);
             }
             return condition();
         }

@@ -1,0 +1,134 @@
+using System;
+using System.IO;
+using System.Reflection;
+using LuaFramework;
+using LuaInterface;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using Xunit;
+
+namespace Farm.Tests
+{
+    public class PurchaseTests
+    {
+        const string Prefix = "com.dranerio.farm.a01.";
+
+        // The store references are static and outlive EngineLoop.Reset; a fresh process starts without them.
+        static readonly FieldInfo storeController = typeof(PurchaseRenvoNorManager).GetField("m_StoreController", BindingFlags.NonPublic | BindingFlags.Static);
+
+        // The program's start (desktop player: no update check) up to Lua; returns the purchase manager it made.
+        static PurchaseRenvoNorManager Start()
+        {
+            TestEngine.Fresh();
+            storeController.SetValue(null, null);
+            StartupScene.Build();
+            Assert.True(TestEngine.StepUntil(() => PurchaseRenvoNorManager.Instance != null && Lua("PlayerModel ~= nil") is true));
+            Assert.Same(AppFacade.Instance.GetManager<PurchaseRenvoNorManager>("PurchaseRenvoNorManager"), PurchaseRenvoNorManager.Instance);
+            return PurchaseRenvoNorManager.Instance;
+        }
+
+        // Evaluates a Lua expression in the program's own Lua state; null while Lua is not up.
+        static object Lua(string expr)
+        {
+            object[] load = AppFacade.Instance.GetManager<LuaManager>("LuaManager")?.CallFunction("load", "return " + expr);
+            if (load == null) return null;
+            LuaFunction f = (LuaFunction)load[0];
+            object[] r = f.Call();
+            f.Dispose();
+            return r[0];
+        }
+
+        static bool Overlay() { return (bool)Lua("PlayerModel.httpLoad"); }
+
+        static Product Registered(string entry)
+        {
+            return ((IStoreController)storeController.GetValue(null)).products.WithID(Prefix + entry);
+        }
+
+        [Fact]
+        public void InitializeRegistersTheListBuysAndHandsTheApprovedPayloadToLua()
+        {
+            PurchaseRenvoNorManager shop = Start();
+
+            // The store comes up on a later frame with products 1 and 2 only; buying 2 then fails unpaid.
+            shop.InitializePurchasing("1,,2,", 2);
+            Assert.True(Overlay());
+            EngineLoop.Step();
+            Assert.True(shop.IsInitialized());
+            Assert.NotNull(Registered("1"));
+            Assert.NotNull(Registered("2"));
+            Assert.Null(Registered(""));
+            Assert.True(Overlay());
+            EngineLoop.Step();
+            Assert.False(Overlay());
+            Assert.Null(Lua("PlayerModel.lastPayload"));
+
+            // Once initialised, the next call buys at once; the approved receipt's payload reaches Lua.
+            StandInStore.ApproveNextPurchase("receipt-1");
+            shop.InitializePurchasing("1,,2,", 1);
+            Assert.True(Overlay());
+            EngineLoop.Step();
+            Assert.False(Overlay());
+            Assert.Equal("receipt-1", Lua("PlayerModel.lastPayload"));
+        }
+
+        [Fact]
+        public void EveryOtherPathHidesTheOverlay()
+        {
+            PurchaseRenvoNorManager shop = Start();
+            Action show = () => Util.CallMethod("PlayerModel", "setShowHttpLoad");
+
+            // Before initialisation: restoring and buying hide the overlay at once.
+            show();
+            shop.RestorePurchases();
+            Assert.False(Overlay());
+            show();
+            shop.BuyProductStr(1);
+            Assert.False(Overlay());
+
+            // A store that fails to initialise (nothing to sell) hides it too.
+            shop.InitializePurchasing(",", 1);
+            Assert.True(Overlay());
+            EngineLoop.Step();
+            Assert.False(Overlay());
+            Assert.False(shop.IsInitialized());
+
+            // Nothing pending: initialisation alone hides it.
+            shop.InitializePurchasing("1,2", 0);
+            EngineLoop.Step();
+            Assert.True(shop.IsInitialized());
+            Assert.False(Overlay());
+
+            // An id that was not registered hides it without a purchase.
+            shop.BuyProductStr(3);
+            Assert.False(Overlay());
+
+            // On Apple the restore keeps it until the store answers.
+            Application.platform = RuntimePlatform.IPhonePlayer;
+            show();
+            shop.RestorePurchases();
+            Assert.True(Overlay());
+            EngineLoop.Step();
+            Assert.False(Overlay());
+
+            // A receipt that is not JSON is completed without reaching Lua (and without an error).
+            TextWriter old = Console.Error;
+            StringWriter log = new StringWriter();
+            Console.SetError(log);
+            try
+            {
+                StandInStore.NextReceipt("not json");
+                shop.BuyProductStr(2);
+                Assert.True(Overlay());
+                EngineLoop.Step();
+            }
+            finally
+            {
+                Console.SetError(old);
+            }
+            Assert.False(Overlay());
+            Assert.Null(Lua("PlayerModel.lastPayload"));
+            Assert.Equal("", log.ToString());
+        }
+    }
+}
