@@ -1,4 +1,6 @@
 using System;
+using System.Threading.Tasks;
+using UDP;
 
 namespace LuaFramework
 {
@@ -7,9 +9,17 @@ namespace LuaFramework
     /// </summary>
     public static class ThreadManager
     {
+        /// <summary>
+        /// evParams 是 (url, file): 下载完成后在工作线程里回调, evParam 是文件名
+        /// </summary>
         public static void AddEvent(ThreadEvent ev, Action<NotiData> func)
         {
-            throw new NotImplementedException();
+            Task.Run(() =>
+            {
+                string file = (string)ev.evParams[1];
+                HttpDownLoadManager.DownLoad(new DownLoadFileInfo((string)ev.evParams[0], file));
+                func(new NotiData { evName = ev.Key, evParam = file });
+            });
         }
     }
 }
