@@ -25,7 +25,7 @@ public static class AndroidOption
         server.version = long.Parse(Value(args, "--version", "1"));
         server.drop = int.Parse(Value(args, "--drop", "0"));
         TipWatch.tapOk = args.Remove("--tap-ok");
-        Environment.SetEnvironmentVariable("FARM_HOST_MAP", "login.farm.example=127.0.0.1:" + server.Port);
+        Environment.SetEnvironmentVariable("FARM_HOST_MAP", "login.farm.example=127.0.0.1:" + server.Port + ",log.farm.example=127.0.0.1:" + server.Port);
         new GameObject("TipWatch").AddComponent<TipWatch>();
         Console.WriteLine("android, update server on port " + server.Port + ": result " + server.result + ", version " + server.version + ", content " + server.folder);
         return server;

@@ -155,6 +155,8 @@ namespace UnityEngine.Networking
                 if (kv.Length == 2 && string.Equals(kv[0].Trim(), uri.Host, StringComparison.OrdinalIgnoreCase))
                     return new Uri("http://" + kv[1].Trim() + uri.PathAndQuery);
             }
+            // No request leaves this machine: an unmapped host fails as the network would.
+            if (!uri.IsLoopback) throw new HttpRequestException("no address on this machine for " + uri.Host + " (see FARM_HOST_MAP)");
             return uri;
         }
     }
