@@ -40,24 +40,22 @@ namespace Farm.Tests
             lua.Dispose();
         }
 
-        // A fresh engine with the manifest bundle in the data folder, a ResourceManager (initialised) and a
-        // PanelManager registered as AppFacade.StartUp registers them, without the other managers.
+        // The program started to its login screen, then this manifest bundle in the data folder, loaded again
+        // by the ResourceManager the program registered.
         internal static ResourceManager Managers(string manifest)
         {
             TestEngine.Fresh();
+            GameRun.ToLogin();
             Bundle("StreamingAssets", ("AssetBundleManifest", Txt(manifest)));
-            GameObject go = new GameObject("GameManager");
-            var registry = (Dictionary<string, object>)typeof(AppFacade).GetField("m_Managers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppFacade.Instance);
-            registry.Clear();
-            registry["ResourceManager"] = go.AddComponent<ResourceManager>();
-            registry["PanelManager"] = go.AddComponent<PanelManager>();
-            ResourceManager.Instance.Initialize();
-            return ResourceManager.Instance;
+            ResourceManager res = AppFacade.Instance.GetManager<ResourceManager>("ResourceManager");
+            res.Initialize();
+            return res;
         }
 
         internal static void Bundle(string file, params (string name, byte[] data)[] entries)
         {
             Directory.CreateDirectory(Util.DataPath);
+            File.Delete(Util.DataPath + file);
             using (ZipArchive zip = ZipFile.Open(Util.DataPath + file, ZipArchiveMode.Create))
                 foreach (var e in entries)
                     using (Stream s = zip.CreateEntry(e.name).Open()) s.Write(e.data);
@@ -165,23 +163,49 @@ namespace Farm.Tests
         }
 
         [Fact]
+        public void AwakeReadsTheAssetbundleTable()
+        {
+            // The ResourceManager that the start added read Resources/assetbundle in its Awake.
+            string[] lines = File.ReadAllLines(Path.Combine(TestEngine.RepoRoot, "Assets/Resources/assetbundle.txt"));
+            Assert.Equal(lines.Length, ResourceManager.ResMap.Count);
+            foreach (string[] f in lines.Select(l => l.Split('|')))
+            {
+                Assert.Equal(f[1], ResourceManager.ResMap[f[0] + ".unity3d"].Path);
+                Assert.Equal(f[2].Split(','), ResourceManager.ResMap[f[0] + ".unity3d"].Patterns);
+            }
+        }
+
+        [Fact]
         public void CreatePanelOnceUnderTheCanvas_ClosePanelRemovesIt()
         {
             Bundle("abname.unity3d", ("TestPanel.prefab", Txt("")));
-            GameObject canvas = new GameObject("Canvas", typeof(RectTransform));
+            Transform canvas = GameObject.FindWithTag("MainCanvas").transform;   // the startup scene's
+            GameObject named = new GameObject("Canvas");                         // untagged: used only without a tagged one
             PanelManager panels = AppFacade.Instance.GetManager<PanelManager>("PanelManager");
             panels.CreatePanel("abname", "Test", rec);
             panels.CreatePanel("abname", "Test", rec);
             GameObject panel = (GameObject)Got(1)[0];
             Assert.Null(Got(2));
-            Assert.Equal(("TestPanel", 1), (panel.name, canvas.transform.childCount));
-            Assert.Same(canvas.transform, panel.transform.parent);
+            Assert.Equal("TestPanel", panel.name);
+            Assert.Same(canvas, panel.transform.parent);
+            Assert.Single(Enumerable.Range(0, canvas.childCount), i => canvas.GetChild(i).name == "TestPanel");
             Assert.NotNull(panel.GetComponent<LuaBehaviour>());
 
             panels.ClosePanel("TestCtrl");
             EngineLoop.Step();
             Assert.True(panel == null);
-            Assert.Null(canvas.transform.Find("TestPanel"));
+            Assert.Null(canvas.Find("TestPanel"));
+
+            // The tagged canvas goes (a scene change): the one named Canvas is found; when that goes too, a new one.
+            UnityEngine.Object.Destroy(canvas.gameObject);
+            EngineLoop.Step();
+            panels.CreatePanel("abname", "Test", rec);
+            Assert.Same(named.transform, ((GameObject)Got(2)[0]).transform.parent);
+            UnityEngine.Object.Destroy(named);
+            EngineLoop.Step();
+            GameObject fresh = new GameObject("Canvas");
+            panels.CreatePanel("abname", "Test", rec);
+            Assert.Same(fresh.transform, ((GameObject)Got(3)[0]).transform.parent);
         }
 
         [Fact]
