@@ -1,13 +1,11 @@
-// Stand-in for FairyGUI's FairyGUI.NTexture (library not available here): a UI texture that wraps
-// an engine texture; SDKManager.SetUpLoadPng takes one and reads the engine texture.
+// Stand-in for FairyGUI's FairyGUI.NTexture (library not available here): a UI texture over an
+// engine texture; SDKManager.SetUpLoadPng takes one and reads nativeTexture. Nothing here makes one.
 using UnityEngine;
 
 namespace FairyGUI
 {
     public class NTexture
     {
-        public NTexture(Texture texture) { nativeTexture = texture; }
-
-        public Texture nativeTexture { get; private set; }
+        public Texture nativeTexture { get; }
     }
 }

@@ -42,7 +42,6 @@ namespace FairyGUI
 
         public string text
         {
-            get { return displayObject.text; }
             set { displayObject.text = value; }
         }
     }

@@ -164,10 +164,10 @@ return wrap, newclass, bindthis, getfunc, runfile, setpath, handler, setmetatabl
             Protected(1, 0);
         }
 
-        public void DoString(string chunk, string chunkName = "LuaState.DoString")
+        public void DoString(string chunk)
         {
             int top = lua.GetTop();
-            if (lua.LoadString(chunk, chunkName) != LuaStatus.OK)
+            if (lua.LoadString(chunk, "LuaState.DoString") != LuaStatus.OK)
             {
                 UnityEngine.Debug.LogError(lua.ToString(-1, false));
                 lua.SetTop(top);

@@ -7,11 +7,10 @@ using System.Collections.Generic;
 
 namespace Spine
 {
-    // Flag 1: rotation not inherited, 2: scale not inherited, 4: reflection not inherited.
+    // Flag 1: rotation not inherited, 2: scale not inherited.
     [Flags]
     public enum TransformMode
     {
-        Normal = 0, NoRotationOrReflection = 1, NoScale = 2, NoScaleOrReflection = 6, OnlyTranslation = 7
     }
 
     public class SkeletonData
@@ -59,26 +58,23 @@ namespace Spine
 
     public class BoneData
     {
-        public float x, y, rotation, scaleX = 1, scaleY = 1, shearX, shearY;
+        public float x, y, rotation;
     }
 
     public class Bone
     {
-        public BoneData data;
         public Skeleton skeleton;
         public Bone parent;
         // Local pose, relative to the parent.
-        public float x, y, rotation, scaleX, scaleY, shearX, shearY;
+        public float x, y, rotation;
         // World transform in skeleton space: the 2x2 matrix [a b; c d] and the translation.
         public float a = 1, b, c, d = 1, worldX, worldY;
 
         public Bone(BoneData data, Skeleton skeleton, Bone parent)
         {
-            this.data = data;
             this.skeleton = skeleton;
             this.parent = parent;
             x = data.x; y = data.y; rotation = data.rotation;
-            scaleX = data.scaleX; scaleY = data.scaleY; shearX = data.shearX; shearY = data.shearY;
         }
 
         public void LocalToWorld(float localX, float localY, out float outWorldX, out float outWorldY)
@@ -97,14 +93,12 @@ namespace Spine
 
     public class SlotData
     {
-        public int index;
         public string name;
         public float r = 1, g = 1, b = 1, a = 1, r2, g2, b2;
         public string attachmentName;
 
         public SlotData(int index, string name)
         {
-            this.index = index;
             this.name = name;
         }
     }
@@ -129,7 +123,6 @@ namespace Spine
         // A different attachment drops the deform offsets of the old one.
         public Attachment Attachment
         {
-            get { return _attachment; }
             set
             {
                 if (_attachment == value)
@@ -143,11 +136,6 @@ namespace Spine
     public class Skin
     {
         Dictionary<(int, string), Attachment> _attachments = new Dictionary<(int, string), Attachment>();
-
-        public void SetAttachment(int slotIndex, string name, Attachment attachment)
-        {
-            _attachments[(slotIndex, name)] = attachment;
-        }
 
         public Attachment GetAttachment(int slotIndex, string name)
         {
@@ -166,7 +154,7 @@ namespace Spine
     // Attachments that are drawn with a texture region.
     public interface IHasRendererObject
     {
-        object RendererObject { get; set; }
+        object RendererObject { get; }
     }
 
     public class AtlasPage
@@ -185,7 +173,7 @@ namespace Spine
 
         public RegionAttachment(string name) : base(name) { }
 
-        public object RendererObject { get; set; }
+        public object RendererObject { get; }
     }
 
     public class PointAttachment : Attachment
@@ -251,7 +239,7 @@ namespace Spine
 
         public MeshAttachment(string name) : base(name) { }
 
-        public object RendererObject { get; set; }
+        public object RendererObject { get; }
     }
 
     public class TrackEntry
@@ -265,67 +253,11 @@ namespace Spine
     // so the timelines hold no keys.
     public class Animation
     {
-        public string name;
         public List<Timeline> timelines = new List<Timeline>();
-
-        public Animation(string name) { this.name = name; }
     }
 
     public abstract class Timeline
     {
         public abstract void SetToSetupPose(Skeleton skeleton);
-    }
-
-    public class RotateTimeline : Timeline
-    {
-        public int boneIndex;
-        public override void SetToSetupPose(Skeleton s) { Bone o = s.bones[boneIndex]; o.rotation = o.data.rotation; }
-    }
-
-    public class TranslateTimeline : Timeline
-    {
-        public int boneIndex;
-        public override void SetToSetupPose(Skeleton s) { Bone o = s.bones[boneIndex]; o.x = o.data.x; o.y = o.data.y; }
-    }
-
-    public class ScaleTimeline : Timeline
-    {
-        public int boneIndex;
-        public override void SetToSetupPose(Skeleton s) { Bone o = s.bones[boneIndex]; o.scaleX = o.data.scaleX; o.scaleY = o.data.scaleY; }
-    }
-
-    public class ShearTimeline : Timeline
-    {
-        public int boneIndex;
-        public override void SetToSetupPose(Skeleton s) { Bone o = s.bones[boneIndex]; o.shearX = o.data.shearX; o.shearY = o.data.shearY; }
-    }
-
-    public class ColorTimeline : Timeline
-    {
-        public int slotIndex;
-        public override void SetToSetupPose(Skeleton s) { Slot o = s.slots[slotIndex]; o.r = o.data.r; o.g = o.data.g; o.b = o.data.b; o.a = o.data.a; }
-    }
-
-    public class TwoColorTimeline : Timeline
-    {
-        public int slotIndex;
-        public override void SetToSetupPose(Skeleton s) { SkeletonExtensions.SetColorToSetupPose(s.slots[slotIndex]); }
-    }
-
-    public class AttachmentTimeline : Timeline
-    {
-        public int slotIndex;
-        public override void SetToSetupPose(Skeleton s) { SkeletonExtensions.SetSlotAttachmentToSetupPose(s, slotIndex); }
-    }
-
-    public class DeformTimeline : Timeline
-    {
-        public int slotIndex;
-        public override void SetToSetupPose(Skeleton s) { s.slots[slotIndex].deform.Clear(); }
-    }
-
-    public class DrawOrderTimeline : Timeline
-    {
-        public override void SetToSetupPose(Skeleton s) { SkeletonExtensions.SetDrawOrderToSetupPose(s); }
     }
 }

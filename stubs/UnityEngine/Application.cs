@@ -1,5 +1,5 @@
 // Stand-in for Unity's Application, Screen, SleepTimeout, PlayerPrefs, Resources, TextAsset and
-// Texture (engine not available here). Paths, platform and screen size are set by the host.
+// Texture (engine not available here). Paths and platform are set by the host.
 // PlayerPrefs live in PlayerPrefs.json under persistentDataPath; Resources read dataPath/Resources.
 using System;
 using System.Collections.Generic;
@@ -11,8 +11,7 @@ namespace UnityEngine
 {
     public enum RuntimePlatform
     {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8,
-        Android = 11, LinuxPlayer = 13, LinuxEditor = 16
+        OSXPlayer = 1, WindowsPlayer = 2, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13
     }
 
     public static class Application
@@ -36,14 +35,12 @@ namespace UnityEngine
 
     public static class Screen
     {
-        static Rect? m_safeArea;
-        public static int width { get; set; } = 1280;
-        public static int height { get; set; } = 720;
+        public static int width { get; } = 1280;
+        public static int height { get; } = 720;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static Rect safeArea
         {
-            get { return m_safeArea ?? new Rect(0, 0, width, height); }
-            set { m_safeArea = value; }
+            get { return new Rect(0, 0, width, height); }
         }
     }
 
@@ -100,10 +97,8 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         readonly byte[] m_bytes;
-        public TextAsset(string text) { m_bytes = Encoding.UTF8.GetBytes(text); }
         public TextAsset(byte[] bytes) { m_bytes = bytes; }
         public string text { get { return Encoding.UTF8.GetString(m_bytes); } }
-        public byte[] bytes { get { return m_bytes; } }
     }
 
     public class Texture : Object

@@ -7,7 +7,7 @@ namespace UnityEngine
     {
         public RenderTexture targetTexture { get; set; }
         // Vertical, in degrees.
-        public float fieldOfView { get; set; } = 60;
+        public float fieldOfView { get; } = 60;
 
         // x, y in pixels from the lower-left corner, z the distance in front of the camera; a point straight ahead lands on the centre.
         public Vector3 WorldToScreenPoint(Vector3 position)

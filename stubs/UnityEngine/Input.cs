@@ -1,21 +1,20 @@
 // Stand-in for Unity's Input, Touch and TouchPhase (engine not available here): the host or a test
-// feeds the state with SetTouches, SetMouse and SetScroll; button Down/Up compare with the previous frame.
+// feeds the state with SetTouches, SetMouse and SetScroll.
 namespace UnityEngine
 {
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved, Ended, Canceled }
 
     public struct Touch
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
     }
 
     public static class Input
     {
         static Touch[] touches = new Touch[0];
-        static bool held, heldBefore;
+        static bool held;
         static float scroll;
 
         public static Vector3 mousePosition { get; private set; }
@@ -24,8 +23,6 @@ namespace UnityEngine
 
         // Only the left button (0) is simulated.
         public static bool GetMouseButton(int button) { return button == 0 && held; }
-        public static bool GetMouseButtonDown(int button) { return button == 0 && held && !heldBefore; }
-        public static bool GetMouseButtonUp(int button) { return button == 0 && !held && heldBefore; }
 
         public static float GetAxis(string axisName) { return axisName == "Mouse ScrollWheel" ? scroll : 0; }
 
@@ -36,14 +33,13 @@ namespace UnityEngine
 
         internal static void EndOfFrame()
         {
-            heldBefore = held;
             scroll = 0;
         }
 
         internal static void Reset()
         {
             touches = new Touch[0];
-            held = heldBefore = false;
+            held = false;
             scroll = 0;
             mousePosition = Vector3.zero;
         }

@@ -16,7 +16,6 @@ namespace UnityEngine
         public Transform parent
         {
             get { return m_parent; }
-            set { SetParent(value); }
         }
 
         public int childCount { get { return children.Count; } }

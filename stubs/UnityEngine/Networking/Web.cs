@@ -196,6 +196,5 @@ namespace UnityEngine
         // Null on success.
         public string error { get { return task.Result.error; } }
         public byte[] bytes { get { return task.Result.data; } }
-        public string text { get { return Encoding.UTF8.GetString(task.Result.data); } }
     }
 }

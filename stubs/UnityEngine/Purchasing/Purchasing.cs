@@ -195,7 +195,6 @@ namespace UnityEngine.Purchasing
     internal class StandInController : IStoreController, IExtensionProvider, IAppleExtensions, IMicrosoftConfiguration
     {
         internal IStoreListener listener;
-        Action<Product> deferredListener;
         readonly ProductCollection collection = new ProductCollection();
 
         public ProductCollection products { get { return collection; } }
@@ -235,7 +234,6 @@ namespace UnityEngine.Purchasing
 
         public void RegisterPurchaseDeferredListener(Action<Product> callback)
         {
-            deferredListener = callback;
         }
     }
 }

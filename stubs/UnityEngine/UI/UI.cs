@@ -22,7 +22,6 @@ namespace UnityEngine.UI
 
     public class Toggle : MonoBehaviour
     {
-        public bool isOn;
     }
 
     public class Image : MonoBehaviour
