@@ -87,7 +87,11 @@ public class FarmCameraMove : MonoBehaviour
                 mMoving = false;
                 LuaFunction func = moveFunc;
                 moveFunc = null;
-                if (func != null) func.Call();
+                if (func != null)
+                {
+                    func.Call();
+                    func.Dispose();
+                }
             }
         }
         else if (followObj != null)

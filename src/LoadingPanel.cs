@@ -64,6 +64,7 @@ public class LoadingPanel : MonoBehaviour
         if (callback != null)
         {
             callback.Call();
+            callback.Dispose();
         }
     }
 

@@ -73,100 +73,448 @@ public class SDKManager : Manager
     }
 
     //---------- 带 Lua 回调的请求 ----------
-    public void WxLogin(LuaFunction function = null) => Request("AuthorizeToWx", function, "WxLogin");
-    public void SendText2wx(string roomId, string text, int num, LuaFunction function) => Request("SendTextResult", function, "SendText2wx", roomId, text, num);
-    public void WxShare(string text, string text2, string text3, string text4, string text5, string text6, string action = "None", LuaFunction function = null, string networkValue = null) => Request("ShareUrlResult", function, "WxShare", text, text2, text3, text4, text5, text6, action, networkValue);
-    public void WxShareImage(string imgName, int num, string text, LuaFunction function = null, int imgByte = 204800) => Request("ShareUrlResult", function, "WxShareImage", imgName, num, text, imgByte);
-    public void WxShareUrl(string title, string text, string thumbImgName, string imgName, string contentUrl, bool isTimeLine, LuaFunction function = null, int thumbImgByte = 32768) => Request("ShareUrlResult", function, "WxShareUrl", title, text, thumbImgName, imgName, contentUrl, isTimeLine, thumbImgByte);
-    public void WxPay(string parameter, LuaFunction function) => Request("WxPay", function, "WxPay", parameter);   //没有对应的结果方法
-    public void GetUserlocation(LuaFunction function) => Request("GeDeresult", function, "GetUserlocation");
+    public void WxLogin(LuaFunction function = null)
+    {
+        Request("AuthorizeToWx", function, "WxLogin");
+    }
+
+    public void SendText2wx(string roomId, string text, int num, LuaFunction function)
+    {
+        Request("SendTextResult", function, "SendText2wx", roomId, text, num);
+    }
+
+    public void WxShare(string text, string text2, string text3, string text4, string text5, string text6, string action = "None", LuaFunction function = null, string networkValue = null)
+    {
+        Request("ShareUrlResult", function, "WxShare", text, text2, text3, text4, text5, text6, action, networkValue);
+    }
+
+    public void WxShareImage(string imgName, int num, string text, LuaFunction function = null, int imgByte = 204800)
+    {
+        Request("ShareUrlResult", function, "WxShareImage", imgName, num, text, imgByte);
+    }
+
+    public void WxShareUrl(string title, string text, string thumbImgName, string imgName, string contentUrl, bool isTimeLine, LuaFunction function = null, int thumbImgByte = 32768)
+    {
+        Request("ShareUrlResult", function, "WxShareUrl", title, text, thumbImgName, imgName, contentUrl, isTimeLine, thumbImgByte);
+    }
+
+    public void WxPay(string parameter, LuaFunction function) //没有对应的结果方法
+    {
+        Request("WxPay", function, "WxPay", parameter);
+    }
+
+    public void GetUserlocation(LuaFunction function)
+    {
+        Request("GeDeresult", function, "GetUserlocation");
+    }
 
     //---------- 请求 ----------
-    public void ShareToWx(string invataMsg) => Send("ShareToWx", invataMsg);
-    public void GoToWX() => Send("GoToWX");
-    public void JumpToWeixin(string data) => Send("JumpToWeixin", data);
-    public void GetIMEI() => Send("GetIMEI");
-    public void GetDeviceID() => Send("GetDeviceID");
-    public void GetFormId() => Send("GetFormId");
-    public void GetIOSDeviceinfo() => Send("GetIOSDeviceinfo");
-    public void GetCAID() => Send("GetCAID");
-    public void GetSplashInfo() => Send("GetSplashInfo");
-    public void GetMac() => Send("GetMac");
-    public void GetIMSI() => Send("GetIMSI");
-    public void GetSerial() => Send("GetSerial");
-    public void IOSsendASAway() => Send("IOSsendASAway");
-    public void SetCertificationDeviceInfo(string deviceInfo) => Send("SetCertificationDeviceInfo", deviceInfo);
-    public void SetPhoneModel(string parameter) => Send("SetPhoneModel", parameter);
-    public void SetPlayerUID(string value) => Send("SetPlayerUID", value);
-    public void BindingAliyun(string index) => Send("BindingAliyun", index);
-    public void SetAliyunNotifictionParam(string index) => Send("SetAliyunNotifictionParam", index);
-    public void DatePicker() => Send("DatePicker");
-    public void UploadPhoto() => Send("UploadPhoto");
-    public void ChoosePhotoOption(string parameter) => Send("ChoosePhotoOption", parameter);
-    public void OnOpenTake(string imgName, int maxEdge, int quality) => Send("OnOpenTake", imgName, maxEdge, quality);
-    public void CopyImageToAlbum(string imgName) => Send("CopyImageToAlbum", imgName);
-    public void SaveQRCodeToAlbum(Texture2D texture) => Send("SaveQRCodeToAlbum", texture);
-    public void SetUpLoadPng(NTexture texture, string postUrl, string filename, int width, int height, string flag) => SetUpLoadPng(texture.nativeTexture, postUrl, filename, width, height, flag);
-    public void SetUpLoadPng(Texture texture, string postUrl, string filename, int width, int height, string flag) => Send("SetUpLoadPng", texture, postUrl, filename, width, height, flag);
-    public void TouTiaoInit(string index, string index2, int index3) => Send("TouTiaoInit", index, index2, index3);
-    public void TouTiaosetUserUniqueID(string index) => Send("TouTiaosetUserUniqueID", index);
-    public void TouTiaosetRegister() => Send("TouTiaosetRegister");
-    public void TouTiaosetLogin() => Send("TouTiaosetLogin");
-    public void TouTiaosetPurchase(string index, string index2, int index3, bool isSuccess, int index4) => Send("TouTiaosetPurchase", index, index2, index3, isSuccess, index4);
-    public void UMPay(string idName, int index, int index2) => Send("UMPay", idName, index, index2);
-    public void UMonProfileSignIn(string peopleID) => Send("UMonProfileSignIn", peopleID);
-    public void UMonProfileSignOff() => Send("UMonProfileSignOff");
-    public void UMsetTAGUserLevel(int index) => Send("UMsetTAGUserLevel", index);
-    public void UMEvent(string idName, string eventName) => Send("UMEvent", idName, eventName);
-    public void UMAppTrackEvent(string classID, string county) => Send("UMAppTrackEvent", classID, county);
-    public void UMOnPause() => Send("UMOnPause");
-    public void UMonResume() => Send("UMonResume");
-    public void EventReport(int index, string index2) => Send("EventReport", index, index2);
-    public void MetaLogin233() => Send("MetaLogin233");
-    public void MetaPay233(string index, string index2, int index3, string index4, string index5, string index6, string index7, string index8, string index9) => Send("MetaPay233", index, index2, index3, index4, index5, index6, index7, index8, index9);
-    public void PlayAD_LK(string index) => Send("PlayAD_LK", index);
-    public void LoadAD() => Send("LoadAD");
-    public void ShowAD(int index, string index2) => Send("ShowAD", index, index2);
-    public void SetChuanshanjiaADMsg(string index) => Send("SetChuanshanjiaADMsg", index);
-    public void InitIosAd(string data, string str) => Send("InitIosAd", data, str);
-    public void ScheduleLocalNotification(string title, string content, string actionText, string text, int index) => Send("ScheduleLocalNotification", title, content, actionText, text, index);
-    public void CancelLocalNotification(string content) => Send("CancelLocalNotification", content);
-    public void CancelTypeLocalNotification(string parameter) => Send("CancelTypeLocalNotification", parameter);
-    public void CancelAllLocalNotification() => Send("CancelAllLocalNotification");
+    public void ShareToWx(string invataMsg)
+    {
+        Send("ShareToWx", invataMsg);
+    }
+
+    public void GoToWX()
+    {
+        Send("GoToWX");
+    }
+
+    public void JumpToWeixin(string data)
+    {
+        Send("JumpToWeixin", data);
+    }
+
+    public void GetIMEI()
+    {
+        Send("GetIMEI");
+    }
+
+    public void GetDeviceID()
+    {
+        Send("GetDeviceID");
+    }
+
+    public void GetFormId()
+    {
+        Send("GetFormId");
+    }
+
+    public void GetIOSDeviceinfo()
+    {
+        Send("GetIOSDeviceinfo");
+    }
+
+    public void GetCAID()
+    {
+        Send("GetCAID");
+    }
+
+    public void GetSplashInfo()
+    {
+        Send("GetSplashInfo");
+    }
+
+    public void GetMac()
+    {
+        Send("GetMac");
+    }
+
+    public void GetIMSI()
+    {
+        Send("GetIMSI");
+    }
+
+    public void GetSerial()
+    {
+        Send("GetSerial");
+    }
+
+    public void IOSsendASAway()
+    {
+        Send("IOSsendASAway");
+    }
+
+    public void SetCertificationDeviceInfo(string deviceInfo)
+    {
+        Send("SetCertificationDeviceInfo", deviceInfo);
+    }
+
+    public void SetPhoneModel(string parameter)
+    {
+        Send("SetPhoneModel", parameter);
+    }
+
+    public void SetPlayerUID(string value)
+    {
+        Send("SetPlayerUID", value);
+    }
+
+    public void BindingAliyun(string index)
+    {
+        Send("BindingAliyun", index);
+    }
+
+    public void SetAliyunNotifictionParam(string index)
+    {
+        Send("SetAliyunNotifictionParam", index);
+    }
+
+    public void DatePicker()
+    {
+        Send("DatePicker");
+    }
+
+    public void UploadPhoto()
+    {
+        Send("UploadPhoto");
+    }
+
+    public void ChoosePhotoOption(string parameter)
+    {
+        Send("ChoosePhotoOption", parameter);
+    }
+
+    public void OnOpenTake(string imgName, int maxEdge, int quality)
+    {
+        Send("OnOpenTake", imgName, maxEdge, quality);
+    }
+
+    public void CopyImageToAlbum(string imgName)
+    {
+        Send("CopyImageToAlbum", imgName);
+    }
+
+    public void SaveQRCodeToAlbum(Texture2D texture)
+    {
+        Send("SaveQRCodeToAlbum", texture);
+    }
+
+    public void SetUpLoadPng(NTexture texture, string postUrl, string filename, int width, int height, string flag)
+    {
+        SetUpLoadPng(texture.nativeTexture, postUrl, filename, width, height, flag);
+    }
+
+    public void SetUpLoadPng(Texture texture, string postUrl, string filename, int width, int height, string flag)
+    {
+        Send("SetUpLoadPng", texture, postUrl, filename, width, height, flag);
+    }
+
+    public void TouTiaoInit(string index, string index2, int index3)
+    {
+        Send("TouTiaoInit", index, index2, index3);
+    }
+
+    public void TouTiaosetUserUniqueID(string index)
+    {
+        Send("TouTiaosetUserUniqueID", index);
+    }
+
+    public void TouTiaosetRegister()
+    {
+        Send("TouTiaosetRegister");
+    }
+
+    public void TouTiaosetLogin()
+    {
+        Send("TouTiaosetLogin");
+    }
+
+    public void TouTiaosetPurchase(string index, string index2, int index3, bool isSuccess, int index4)
+    {
+        Send("TouTiaosetPurchase", index, index2, index3, isSuccess, index4);
+    }
+
+    public void UMPay(string idName, int index, int index2)
+    {
+        Send("UMPay", idName, index, index2);
+    }
+
+    public void UMonProfileSignIn(string peopleID)
+    {
+        Send("UMonProfileSignIn", peopleID);
+    }
+
+    public void UMonProfileSignOff()
+    {
+        Send("UMonProfileSignOff");
+    }
+
+    public void UMsetTAGUserLevel(int index)
+    {
+        Send("UMsetTAGUserLevel", index);
+    }
+
+    public void UMEvent(string idName, string eventName)
+    {
+        Send("UMEvent", idName, eventName);
+    }
+
+    public void UMAppTrackEvent(string classID, string county)
+    {
+        Send("UMAppTrackEvent", classID, county);
+    }
+
+    public void UMOnPause()
+    {
+        Send("UMOnPause");
+    }
+
+    public void UMonResume()
+    {
+        Send("UMonResume");
+    }
+
+    public void EventReport(int index, string index2)
+    {
+        Send("EventReport", index, index2);
+    }
+
+    public void MetaLogin233()
+    {
+        Send("MetaLogin233");
+    }
+
+    public void MetaPay233(string index, string index2, int index3, string index4, string index5, string index6, string index7, string index8, string index9)
+    {
+        Send("MetaPay233", index, index2, index3, index4, index5, index6, index7, index8, index9);
+    }
+
+    public void PlayAD_LK(string index)
+    {
+        Send("PlayAD_LK", index);
+    }
+
+    public void LoadAD()
+    {
+        Send("LoadAD");
+    }
+
+    public void ShowAD(int index, string index2)
+    {
+        Send("ShowAD", index, index2);
+    }
+
+    public void SetChuanshanjiaADMsg(string index)
+    {
+        Send("SetChuanshanjiaADMsg", index);
+    }
+
+    public void InitIosAd(string data, string str)
+    {
+        Send("InitIosAd", data, str);
+    }
+
+    public void ScheduleLocalNotification(string title, string content, string actionText, string text, int index)
+    {
+        Send("ScheduleLocalNotification", title, content, actionText, text, index);
+    }
+
+    public void CancelLocalNotification(string content)
+    {
+        Send("CancelLocalNotification", content);
+    }
+
+    public void CancelTypeLocalNotification(string parameter)
+    {
+        Send("CancelTypeLocalNotification", parameter);
+    }
+
+    public void CancelAllLocalNotification()
+    {
+        Send("CancelAllLocalNotification");
+    }
 
     //---------- 同步查询 ----------
-    public bool Isinstall_WX() => Platform<bool>("Isinstall_WX");
-    public bool getAndroidAudio() => Platform<bool>("getAndroidAudio");
-    public string getAndroidMemory() => Platform<string>("getAndroidMemory");
-    public string getAndroidMemoryInfo() => Platform<string>("getAndroidMemoryInfo");
-    public string getIOSMemory() => Platform<string>("getIOSMemory");
-    public string getIOSMemoryInfo() => Platform<string>("getIOSMemoryInfo");
-    public int getObtainWifiInfo() => Platform<int>("getObtainWifiInfo");
-    public string GetPlatformMemory() => Application.platform == RuntimePlatform.IPhonePlayer ? getIOSMemory() : getAndroidMemory();
-    public string GetPlatformMemoryInfo() => Application.platform == RuntimePlatform.IPhonePlayer ? getIOSMemoryInfo() : getAndroidMemoryInfo();
+    public bool Isinstall_WX()
+    {
+        return Platform<bool>("Isinstall_WX");
+    }
+
+    public bool getAndroidAudio()
+    {
+        return Platform<bool>("getAndroidAudio");
+    }
+
+    public string getAndroidMemory()
+    {
+        return Platform<string>("getAndroidMemory");
+    }
+
+    public string getAndroidMemoryInfo()
+    {
+        return Platform<string>("getAndroidMemoryInfo");
+    }
+
+    public string getIOSMemory()
+    {
+        return Platform<string>("getIOSMemory");
+    }
+
+    public string getIOSMemoryInfo()
+    {
+        return Platform<string>("getIOSMemoryInfo");
+    }
+
+    public int getObtainWifiInfo()
+    {
+        return Platform<int>("getObtainWifiInfo");
+    }
+
+    public string GetPlatformMemory()
+    {
+        return Application.platform == RuntimePlatform.IPhonePlayer ? getIOSMemory() : getAndroidMemory();
+    }
+
+    public string GetPlatformMemoryInfo()
+    {
+        return Application.platform == RuntimePlatform.IPhonePlayer ? getIOSMemoryInfo() : getAndroidMemoryInfo();
+    }
 
     //---------- 平台结果 (UnitySendMessage) ----------
-    public void AuthorizeToWx(string str) => Result("AuthorizeToWx", str);
-    public void SendTextResult(string message) => Result("SendTextResult", message);
-    public void ShareUrlResult(string message) => Result("ShareUrlResult", message);
-    public void GeDeresult(string err) => Result("GeDeresult", err);
-    public void IOSsendASA(string parameter) => Result("IOSsendASA", parameter);
-    public void ReturnCAID(string parameter) => Result("ReturnCAID", parameter);
-    public void IOSDeviceinfo(string parameter) => Result("IOSDeviceinfo", parameter);
-    public void UA_MODEL(string parameter) => Result("UA_MODEL", parameter);
-    public void SplashInfo(string parameter) => Result("SplashInfo", parameter);
-    public void DatePickerInfo(string parameter) => Result("DatePickerInfo", parameter);
-    public void OnOpenTakePhoto(string imageData) => Result("OnOpenTakePhoto", imageData);
-    public void onImagePath(string parameter) => Result("onImagePath", parameter);
-    public void IosSaveQRCodeCallBack(string data) => Result("IosSaveQRCodeCallBack", data);
-    public void ActionAudioStateUpdate(string s) => Result("ActionAudioStateUpdate", s);
-    public void MetaPayBack(string result) => Result("MetaPayBack", result);
-    public void PlayAD_CallBack_LK(string index) => Result("PlayAD_CallBack_LK", index);
-    public void OnReceiveNotification(string appInfo) => Result("OnReceiveNotification", appInfo);
-    public void OnReceiveNotificationOffline(string appInfo) => Result("OnReceiveNotificationOffline", appInfo);
-    public void ResultGeTuiCid(string parameter) => Result("ResultGeTuiCid", parameter);
-    public void UseDaylight(string parameter) => Result("UseDaylight", parameter);
-    public void didSceneRotate(string parameter) => Result("didSceneRotate", parameter);
+    public void AuthorizeToWx(string str)
+    {
+        Result("AuthorizeToWx", str);
+    }
+
+    public void SendTextResult(string message)
+    {
+        Result("SendTextResult", message);
+    }
+
+    public void ShareUrlResult(string message)
+    {
+        Result("ShareUrlResult", message);
+    }
+
+    public void GeDeresult(string err)
+    {
+        Result("GeDeresult", err);
+    }
+
+    public void IOSsendASA(string parameter)
+    {
+        Result("IOSsendASA", parameter);
+    }
+
+    public void ReturnCAID(string parameter)
+    {
+        Result("ReturnCAID", parameter);
+    }
+
+    public void IOSDeviceinfo(string parameter)
+    {
+        Result("IOSDeviceinfo", parameter);
+    }
+
+    public void UA_MODEL(string parameter)
+    {
+        Result("UA_MODEL", parameter);
+    }
+
+    public void SplashInfo(string parameter)
+    {
+        Result("SplashInfo", parameter);
+    }
+
+    public void DatePickerInfo(string parameter)
+    {
+        Result("DatePickerInfo", parameter);
+    }
+
+    public void OnOpenTakePhoto(string imageData)
+    {
+        Result("OnOpenTakePhoto", imageData);
+    }
+
+    public void onImagePath(string parameter)
+    {
+        Result("onImagePath", parameter);
+    }
+
+    public void IosSaveQRCodeCallBack(string data)
+    {
+        Result("IosSaveQRCodeCallBack", data);
+    }
+
+    public void ActionAudioStateUpdate(string s)
+    {
+        Result("ActionAudioStateUpdate", s);
+    }
+
+    public void MetaPayBack(string result)
+    {
+        Result("MetaPayBack", result);
+    }
+
+    public void PlayAD_CallBack_LK(string index)
+    {
+        Result("PlayAD_CallBack_LK", index);
+    }
+
+    public void OnReceiveNotification(string appInfo)
+    {
+        Result("OnReceiveNotification", appInfo);
+    }
+
+    public void OnReceiveNotificationOffline(string appInfo)
+    {
+        Result("OnReceiveNotificationOffline", appInfo);
+    }
+
+    public void ResultGeTuiCid(string parameter)
+    {
+        Result("ResultGeTuiCid", parameter);
+    }
+
+    public void UseDaylight(string parameter)
+    {
+        Result("UseDaylight", parameter);
+    }
+
+    public void didSceneRotate(string parameter)
+    {
+        Result("didSceneRotate", parameter);
+    }
 
     public void DeviceID(string parameter)
     {

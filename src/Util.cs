@@ -102,14 +102,14 @@ public static class Util
     }
 
     /// <summary>
-    /// 后台包标志由平台侧使用, 这里没有要读的
+    /// 代码里看不出后台包标志的用处, 这里不做事
     /// </summary>
     public static void GetPackBehindFlag()
     {
     }
 
     /// <summary>
-    /// 安装包状态由平台侧维护, 这里没有要初始化的
+    /// 代码里看不出要初始化的安装包状态, 这里不做事
     /// </summary>
     public static void InitPackageState()
     {

@@ -16,6 +16,7 @@ namespace LuaFramework
         public static Queue<JsonData> CommonActionQueue = new Queue<JsonData>();
 
         private static MonoBehaviour sender;   //跑发送协程的对象 (本类不是 MonoBehaviour)
+        private static bool sending;           //一批正在发送, 服务器应答前不再发同一批
 
         private class Sender : MonoBehaviour
         {
@@ -46,7 +47,7 @@ namespace LuaFramework
         /// </summary>
         public static void SendToServer()
         {
-            if (CommonActionQueue.Count > 0)
+            if (CommonActionQueue.Count > 0 && !(sending && sender != null))
             {
                 Run(SendActionQueue());
             }
@@ -71,7 +72,9 @@ namespace LuaFramework
             WWWForm form = new WWWForm();
             form.AddField("data", list.ToJson());
             bool ok = false;
+            sending = true;
             yield return Post(AppConst.EventUrl, form, () => ok = true);
+            sending = false;
             if (ok)
             {
                 //发送期间新加的事件留在队列里

@@ -16,6 +16,8 @@ namespace Farm.Tests
             Assert.Equal(0x44332211u, Converter.GetBigEndian(0x11223344u));
             Assert.Equal(0x0807060504030201L, Converter.GetBigEndian(0x0102030405060708L));
             Assert.Equal(-2, Converter.GetBigEndian(Converter.GetBigEndian(-2)));
+            Assert.Equal((UInt16)0xFF01, Converter.GetBigEndian(Converter.GetBigEndian((UInt16)0xFF01)));
+            Assert.Equal(0xFF000001u, Converter.GetBigEndian(Converter.GetBigEndian(0xFF000001u)));
             Assert.Equal(-5L, Converter.GetBigEndian(Converter.GetBigEndian(-5L)));
             Assert.Equal(1.25, Converter.GetBigEndian(Converter.GetBigEndian(1.25)));
             Assert.Equal(BitConverter.GetBytes(1.25).Reverse(), BitConverter.GetBytes(Converter.GetBigEndian(1.25)));

@@ -38,7 +38,13 @@ namespace Farm.Tests
             return r[0];
         }
 
-        static bool Overlay() { return (bool)Lua("PlayerModel.httpLoad"); }
+        // The waiting overlay: PlayerModel's flag, with the startup screen's centre group locked (hidden) meanwhile.
+        static bool Overlay()
+        {
+            bool shown = (bool)Lua("PlayerModel.httpLoad");
+            Assert.Equal(shown, !GameStartUp.Instance.CenterGroup.activeSelf);
+            return shown;
+        }
 
         static Product Registered(string entry)
         {

@@ -1,13 +1,15 @@
 -- 玩家界面状态: C# 按名字调用这些函数
 PlayerModel = { httpLoad = false }
 
--- 等待遮罩 (商店初始化, 购买时)
+-- 等待遮罩 (商店初始化, 购买时): 锁屏, 启动界面中间的按钮组等待期间隐藏
 function PlayerModel.setShowHttpLoad()
     PlayerModel.httpLoad = true
+    LuaFramework.GameStartUp.Instance:CenterGroupActive(false)
 end
 
 function PlayerModel.setHideHttpLoad()
     PlayerModel.httpLoad = false
+    LuaFramework.GameStartUp.Instance:CenterGroupActive(true)
 end
 
 -- 购买成功的凭证, 提交服务器验证
