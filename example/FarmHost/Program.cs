@@ -18,11 +18,12 @@ class Program
     static int Main(string[] args)
     {
         List<string> rest = new List<string>(args);
+        string assets = FindAssets();
         // Options are taken out of rest here; what is left is the data folder.
-        AndroidOption.Take(rest, FindAssets());   // --android ...: see AndroidOption
+        AndroidOption.Take(rest, assets);   // --android ...: see AndroidOption
         string data = rest.Count > 0 ? Path.GetFullPath(rest[0]) : Path.Combine(Path.GetTempPath(), "farmhost-" + Guid.NewGuid().ToString("N"));
 
-        Application.dataPath = FindAssets();
+        Application.dataPath = assets;
         Application.persistentDataPath = data;
         Console.WriteLine("data folder: " + data);
 

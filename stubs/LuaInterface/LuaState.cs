@@ -237,20 +237,14 @@ return wrap, newclass, bindthis, getfunc, runfile, setpath, handler, setmetatabl
 
         public void BeginModule(string name)
         {
-            string prefix = prefixes.Count > 0 ? prefixes.Peek() : "";
-            if (modules.Count == 0) lua.PushGlobalTable(); else lua.RawGetInteger(LuaRegistry.Index, modules.Peek());
-            if (name != null)
+            string prefix = Prefix();
+            if (name == null)
             {
-                lua.PushString(name);
-                if (lua.RawGet(-2) != LuaType.Table)
-                {
-                    lua.Pop(1);
-                    lua.NewTable();
-                    lua.PushString(name);
-                    lua.PushCopy(-2);
-                    lua.RawSet(-4);
-                }
-                lua.Remove(-2);
+                PushModule();
+            }
+            else
+            {
+                PushModuleTable(name);
                 prefix += name + ".";
             }
             modules.Push(lua.Ref(LuaRegistry.Index));
@@ -289,18 +283,9 @@ return wrap, newclass, bindthis, getfunc, runfile, setpath, handler, setmetatabl
 
         public void BeginStaticLibs(string name)
         {
-            PushModule();
-            lua.PushString(name);
-            if (lua.RawGet(-2) != LuaType.Table)
-            {
-                lua.Pop(1);
-                lua.NewTable();
-            }
-            lua.Remove(-2);
-            lua.PushCopy(-1);
+            PushModuleTable(name);
             target = lua.Ref(LuaRegistry.Index);
             targetName = Prefix() + name;
-            SetInModule(name);
         }
 
         public void EndStaticLibs()
@@ -340,6 +325,22 @@ return wrap, newclass, bindthis, getfunc, runfile, setpath, handler, setmetatabl
         void PushModule()
         {
             if (modules.Count == 0) lua.PushGlobalTable(); else lua.RawGetInteger(LuaRegistry.Index, modules.Peek());
+        }
+
+        // Pushes module[name], made and stored there when it is not a table yet.
+        void PushModuleTable(string name)
+        {
+            PushModule();
+            lua.PushString(name);
+            if (lua.RawGet(-2) != LuaType.Table)
+            {
+                lua.Pop(1);
+                lua.NewTable();
+                lua.PushString(name);
+                lua.PushCopy(-2);
+                lua.RawSet(-4);
+            }
+            lua.Remove(-2);
         }
 
         string Prefix() { return prefixes.Count > 0 ? prefixes.Peek() : ""; }

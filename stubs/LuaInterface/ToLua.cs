@@ -178,18 +178,12 @@ namespace LuaInterface
             LuaState.Get(l).SetObject(l, pos, o);
         }
 
+        // Registered like any callback, so an exception here is turned into a Lua error by LuaState.Run.
         public static int op_ToString(IntPtr L)
         {
-            try
-            {
-                object o = ToObject(L, 1);
-                LuaDLL.lua_pushstring(L, o == null ? "null" : o.ToString());
-                return 1;
-            }
-            catch (Exception e)
-            {
-                return LuaDLL.toluaL_exception(L, e);
-            }
+            object o = ToObject(L, 1);
+            LuaDLL.lua_pushstring(L, o == null ? "null" : o.ToString());
+            return 1;
         }
 
         // Any C# value by its runtime type: numbers, strings, booleans, the vector and colour tables, Lua

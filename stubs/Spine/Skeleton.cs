@@ -116,8 +116,7 @@ namespace Spine
         {
             this.data = data;
             this.bone = bone;
-            r = data.r; g = data.g; b = data.b; a = data.a;
-            r2 = data.r2; g2 = data.g2; b2 = data.b2;
+            this.SetColorToSetupPose();
         }
 
         // A different attachment drops the deform offsets of the old one.
@@ -198,7 +197,7 @@ namespace Spine
         public void ComputeWorldVertices(Slot slot, float[] worldVertices)
         {
             List<float> deform = slot.deform;
-            if (bones == null || bones.Length == 0)
+            if (!this.IsWeighted())
             {
                 Bone bone = slot.bone;
                 for (int i = 0; i < worldVerticesLength; i += 2)

@@ -130,7 +130,8 @@ namespace UnityEngine
             return asset;
         }
 
-        static int BigEndian(byte[] b, int at)
+        // The PNG header's width (at 16) and height (at 20); also used by AssetBundle.
+        internal static int BigEndian(byte[] b, int at)
         {
             return b.Length < at + 4 ? 0 : (b[at] << 24) | (b[at + 1] << 16) | (b[at + 2] << 8) | b[at + 3];
         }

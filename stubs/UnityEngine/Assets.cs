@@ -88,7 +88,7 @@ namespace UnityEngine
             else switch (Path.GetExtension(entry).ToLowerInvariant())
             {
                 case ".png":
-                    Texture2D tex = new Texture2D(BigEndian(data, 16), BigEndian(data, 20), TextureFormat.RGB24, false) { name = name };
+                    Texture2D tex = new Texture2D(Resources.BigEndian(data, 16), Resources.BigEndian(data, 20), TextureFormat.RGB24, false) { name = name };
                     asset = sprite ? new Sprite { texture = tex } : (Object)tex;
                     break;
                 case ".prefab":
@@ -114,11 +114,6 @@ namespace UnityEngine
             }
             asset.name = name;
             return asset;
-        }
-
-        static int BigEndian(byte[] b, int at)
-        {
-            return b.Length < at + 4 ? 0 : (b[at] << 24) | (b[at + 1] << 16) | (b[at + 2] << 8) | b[at + 3];
         }
 
         // The bundle goes; with true the assets loaded from it are destroyed too, otherwise they stay usable.

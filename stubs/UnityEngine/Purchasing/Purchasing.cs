@@ -202,10 +202,11 @@ namespace UnityEngine.Purchasing
 
         public void InitiatePurchase(Product product)
         {
-            string receipt = product != null && collection.list.Contains(product) ? StandInStore.TakeReceipt() : null;
+            bool known = product != null && collection.list.Contains(product);
+            string receipt = known ? StandInStore.TakeReceipt() : null;
             EngineLoop.Post(() =>
             {
-                if (product == null || !collection.list.Contains(product))
+                if (!known)
                 {
                     listener.OnPurchaseFailed(product, PurchaseFailureReason.ProductUnavailable);
                 }
