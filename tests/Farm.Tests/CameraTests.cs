@@ -9,13 +9,12 @@ namespace Farm.Tests
     // The farm camera driven from Lua through LuaBinder, fed mouse and touch input over stepped frames.
     public class CameraTests : IDisposable
     {
-        readonly LuaState lua = new LuaState();
+        readonly LuaState lua = LuaRun.State();
         readonly Camera cam;
 
         public CameraTests()
         {
             TestEngine.Fresh();
-            LuaBinder.Bind(lua);
             var go = new GameObject("MapsCamera");
             cam = go.AddComponent<Camera>();
             cam.transform.position = new Vector3(0, 0, -10);
@@ -28,8 +27,7 @@ namespace Farm.Tests
         // Runs a Lua body as a function (arguments as ...) and returns its results; fails on a Lua error.
         object[] Run(string body, params object[] args)
         {
-            lua.DoString("function __t(...) " + body + " end");
-            object[] r = lua.GetFunction("__t").Call(args);
+            object[] r = LuaRun.Call(lua, body, args);
             Assert.NotNull(r);
             return r;
         }

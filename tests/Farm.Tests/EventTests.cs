@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Threading;
 using LitJson;
 using LuaFramework;
 using LuaInterface;
@@ -32,22 +31,11 @@ namespace Farm.Tests
             Queue.Clear();
         }
 
-        // Steps frames (real time passes: the post is real HTTP) until the condition holds, at most 10 s.
-        static bool Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 2000 && !condition(); i++)
-            {
-                EngineLoop.Step();
-                Thread.Sleep(5);
-            }
-            return condition();
-        }
-
-        // The entries of the server's n-th post (form field data, a JSON array).
-        JsonData Sent(int n)
+        // The entries of that server's n-th post (form field data, a JSON array).
+        static JsonData Sent(UpdateServer from, int n)
         {
             string body;
-            lock (server) body = server.Posts[n];
+            lock (from) body = from.Posts[n];
             Assert.StartsWith("data=", body);
             return JsonMapper.ToObject(WebUtility.UrlDecode(body.Substring(5)));
         }
@@ -64,15 +52,15 @@ C.PushActionEvent('buy', 'seed', 'x2', 'paylog')
 C.PushEvent(...)
 C.SendToServer()", info);
             Assert.Equal(3, Queue.Count);   // kept until the server has answered
-            Assert.True(Until(() => Queue.Count == 0));
-            JsonData sent = Sent(0);
+            Assert.True(TestEngine.StepUntil(() => Queue.Count == 0, 10000));
+            JsonData sent = Sent(server, 0);
             Assert.Equal(3, sent.Count);
             Assert.Equal("{\"action\":\"open\",\"value\":\"shop\",\"extra\":\"\",\"logtype\":\"commonlog\"}", sent[0].ToJson());
             Assert.Equal("{\"action\":\"buy\",\"value\":\"seed\",\"extra\":\"x2\",\"logtype\":\"paylog\"}", sent[1].ToJson());
             Assert.Equal("login", (string)sent[2]["event"]);
 
             LuaRun.Call(s, "LuaFramework.CheckPointUtil.SendToServer() LuaFramework.CheckPointUtil.SendASAs(...)", AppConst.EventUrl + "/asa");
-            Assert.True(Until(() => server.Posts.Count == 2));
+            Assert.True(TestEngine.StepUntil(() => server.Posts.Count == 2, 10000));
             Assert.Equal("", server.Posts[1]);   // nothing queued: only the ASA post
             s.Dispose();
         }
@@ -90,7 +78,7 @@ C.SendToServer()", info);
             try
             {
                 CheckPointUtil.SendToServer();
-                Assert.True(Until(() => log.ToString().Contains("127.0.0.1:" + closedPort)));
+                Assert.True(TestEngine.StepUntil(() => log.ToString().Contains("127.0.0.1:" + closedPort), 10000));
             }
             finally
             {
@@ -103,10 +91,10 @@ C.SendToServer()", info);
                 AppConst.EventUrl = "http://127.0.0.1:" + up.Port + "/event";
                 CheckPointUtil.SendToServer();
                 CheckPointUtil.PushActionEvent("late", "4");   // queued while the post is on its way
-                Assert.True(Until(() => Queue.Count == 1));
+                Assert.True(TestEngine.StepUntil(() => Queue.Count == 1, 10000));
                 Assert.Equal("late", (string)Queue.Peek()["action"]);
                 Assert.Single(up.Posts);
-                JsonData sent = JsonMapper.ToObject(WebUtility.UrlDecode(up.Posts[0].Substring(5)));
+                JsonData sent = Sent(up, 0);
                 Assert.Equal(2, sent.Count);
                 Assert.Equal("goldroad", (string)sent[1]["logtype"]);
             }
@@ -117,27 +105,19 @@ C.SendToServer()", info);
         {
             // The shipped setting, its host mapped to the stand-in server (the update check too).
             AppConst.EventUrl = defaultUrl;
-            string map = Environment.GetEnvironmentVariable("FARM_HOST_MAP");
             Environment.SetEnvironmentVariable("FARM_HOST_MAP", "log.farm.example=127.0.0.1:" + server.Port + ",login.farm.example=127.0.0.1:" + server.Port);
-            try
-            {
-                GameRun.ToLogin();
-                GameRun.Lua("LuaFramework.CheckPointUtil.PushActionEvent('leave', 'farm')");
-                EngineLoop.Pause(false);
-                EngineLoop.Step(5);
-                Assert.Single(Queue);
-                EngineLoop.Pause(true);
-                Assert.True(Until(() => Queue.Count == 0));
-                GameRun.Lua("LuaFramework.CheckPointUtil.PushActionEvent('quit', 'farm')");
-                EngineLoop.Quit();
-                Assert.True(Until(() => Queue.Count == 0));
-                Assert.Equal("leave", (string)Sent(0)[0]["action"]);
-                Assert.Equal("quit", (string)Sent(1)[0]["action"]);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("FARM_HOST_MAP", map);
-            }
+            GameRun.ToLogin();
+            GameRun.Lua("LuaFramework.CheckPointUtil.PushActionEvent('leave', 'farm')");
+            EngineLoop.Pause(false);
+            EngineLoop.Step(5);
+            Assert.Single(Queue);
+            EngineLoop.Pause(true);
+            Assert.True(TestEngine.StepUntil(() => Queue.Count == 0, 10000));
+            GameRun.Lua("LuaFramework.CheckPointUtil.PushActionEvent('quit', 'farm')");
+            EngineLoop.Quit();
+            Assert.True(TestEngine.StepUntil(() => Queue.Count == 0, 10000));
+            Assert.Equal("leave", (string)Sent(server, 0)[0]["action"]);
+            Assert.Equal("quit", (string)Sent(server, 1)[0]["action"]);
         }
 
         [Fact]

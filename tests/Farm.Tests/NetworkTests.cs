@@ -2,6 +2,7 @@ using System.Linq;
 using LuaFramework;
 using StandIn;
 using UDP;
+using UnityEngine;
 using Xunit;
 
 namespace Farm.Tests
@@ -30,11 +31,6 @@ namespace Farm.Tests
             return (ByteBuffer)GameRun.Lua("return Network.received[" + i + "].buffer")[0];
         }
 
-        static void Steps(int frames)
-        {
-            UnityEngine.EngineLoop.Step(frames);
-        }
-
         [Fact]
         public void ConnectSendTwoAndDisconnectReachLuaOnSocketInOrder()
         {
@@ -43,7 +39,7 @@ namespace Farm.Tests
                 NetworkManager net = Start(server);
                 net.SendConnect();
                 Assert.Equal("", Ids());
-                Steps(1);
+                EngineLoop.Step(1);
                 Assert.Equal("101", Ids());
                 Assert.Equal(1, net.getClientCount());
 
@@ -55,7 +51,7 @@ namespace Farm.Tests
 
                 net.DisConnect();
                 Assert.Equal(0, net.getClientCount());
-                Steps(1);
+                EngineLoop.Step(1);
                 Assert.Equal("101,577,608,103", Ids());
             }
         }
@@ -69,7 +65,7 @@ namespace Farm.Tests
                 // Kept while not connected, then sent once connected, in order.
                 net.SendMessage(new ByteBuffer(1001, new byte[] { 1 }));
                 net.SendMessage(new ByteBuffer(1002, new byte[] { 2 }));
-                Steps(5);
+                EngineLoop.Step(5);
                 net.SendConnect();
                 Assert.True(TestEngine.StepUntil(() => Ids() == "101,1001,1002", 300));
                 net.DisConnect();
@@ -78,7 +74,7 @@ namespace Farm.Tests
                 net.SendMessage(new ByteBuffer(1003, null));
                 net.setSendQueueClear(true, false);
                 net.SendConnect();
-                Steps(10);
+                EngineLoop.Step(10);
                 Assert.Equal("101,1001,1002,103,101", Ids());
                 net.DisConnect();
 
@@ -86,7 +82,7 @@ namespace Farm.Tests
                 net.setUpdateDequeue(true, false);
                 net.SendMessage(new ByteBuffer(1004, null));
                 net.SendMessage(new ByteBuffer(1005, null));
-                Steps(2);
+                EngineLoop.Step(2);
                 net.SendConnect();
                 net.SendMessage(new ByteBuffer(1006, null));
                 Assert.True(TestEngine.StepUntil(() => Ids().EndsWith(",1006"), 300));
@@ -116,11 +112,11 @@ namespace Farm.Tests
 
             // Nothing listens there any more: refused.
             net.SendConnect();
-            Steps(1);
+            EngineLoop.Step(1);
             Assert.Equal("101,1001,103,102", Ids());
             Assert.Equal(0, net.getClientCount());
             net.DisConnect();
-            Steps(1);
+            EngineLoop.Step(1);
             Assert.Equal("101,1001,103,102", Ids());
         }
     }

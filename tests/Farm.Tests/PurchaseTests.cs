@@ -1,8 +1,6 @@
 using System;
-using System.IO;
 using System.Reflection;
 using LuaFramework;
-using LuaInterface;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
@@ -16,26 +14,20 @@ namespace Farm.Tests
         // The store references are static and outlive EngineLoop.Reset; a fresh process starts without them.
         static readonly FieldInfo storeController = typeof(PurchaseRenvoNorManager).GetField("m_StoreController", BindingFlags.NonPublic | BindingFlags.Static);
 
-        // The program's start (desktop player: no update check) up to Lua; returns the purchase manager it made.
+        // The program's start (desktop player: no update check) up to the login screen; returns the purchase manager it made.
         static PurchaseRenvoNorManager Start()
         {
             TestEngine.Fresh();
             storeController.SetValue(null, null);
-            StartupScene.Build();
-            Assert.True(TestEngine.StepUntil(() => PurchaseRenvoNorManager.Instance != null && Lua("PlayerModel ~= nil") is true));
+            GameRun.ToLogin();
             Assert.Same(AppFacade.Instance.GetManager<PurchaseRenvoNorManager>("PurchaseRenvoNorManager"), PurchaseRenvoNorManager.Instance);
             return PurchaseRenvoNorManager.Instance;
         }
 
-        // Evaluates a Lua expression in the program's own Lua state; null while Lua is not up.
+        // Evaluates a Lua expression in the program's own Lua state.
         static object Lua(string expr)
         {
-            object[] load = AppFacade.Instance.GetManager<LuaManager>("LuaManager")?.CallFunction("load", "return " + expr);
-            if (load == null) return null;
-            LuaFunction f = (LuaFunction)load[0];
-            object[] r = f.Call();
-            f.Dispose();
-            return r[0];
+            return GameRun.Lua("return " + expr)[0];
         }
 
         // The waiting overlay: PlayerModel's flag, with the startup screen's centre group locked (hidden) meanwhile.
@@ -118,23 +110,16 @@ namespace Farm.Tests
             Assert.False(Overlay());
 
             // A receipt that is not JSON is completed without reaching Lua (and without an error).
-            TextWriter old = Console.Error;
-            StringWriter log = new StringWriter();
-            Console.SetError(log);
-            try
+            string log = LuaRun.Errors(() =>
             {
                 StandInStore.NextReceipt("not json");
                 shop.BuyProductStr(2);
                 Assert.True(Overlay());
                 EngineLoop.Step();
-            }
-            finally
-            {
-                Console.SetError(old);
-            }
+            });
             Assert.False(Overlay());
             Assert.Null(Lua("PlayerModel.lastPayload"));
-            Assert.Equal("", log.ToString());
+            Assert.Equal("", log);
         }
     }
 }

@@ -15,8 +15,7 @@ namespace Farm.Tests
             TestEngine.Fresh(platform);
             AndroidJavaObject.Calls.Clear();
             AppFacade.Instance.StartUp();
-            LuaState lua = new LuaState();
-            LuaBinder.Bind(lua);
+            LuaState lua = LuaRun.State();
             lua.DoString("sdk = SDKManager.m_instance got = {} function keep(r) got[#got + 1] = r end");
             return lua;
         }
@@ -24,8 +23,7 @@ namespace Farm.Tests
         // Runs a Lua chunk and returns its first result.
         static object Lua(LuaState lua, string chunk)
         {
-            lua.DoString("function run() " + chunk + " end");
-            object[] results = lua.GetFunction("run").Call();
+            object[] results = LuaRun.Call(lua, chunk);
             return results.Length > 0 ? results[0] : null;
         }
 

@@ -11,10 +11,10 @@ namespace Farm.Tests
     static class GameRun
     {
         // Builds the startup scene and steps frames until the login screen shows.
-        public static GameStartUp ToLogin()
+        public static GameStartUp ToLogin(int maxFrames = 600)
         {
             GameStartUp s = StartupScene.Build();
-            Assert.True(TestEngine.StepUntil(() => s.LoginObj.activeSelf, 600));
+            Assert.True(TestEngine.StepUntil(() => s.LoginObj.activeSelf, maxFrames));
             return s;
         }
 
@@ -23,7 +23,9 @@ namespace Farm.Tests
         {
             LuaManager lua = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
             LuaFunction f = (LuaFunction)lua.CallFunction("load", chunk)[0];
-            return f.Call(new object[0]);
+            object[] r = f.Call(new object[0]);
+            f.Dispose();
+            return r;
         }
     }
 

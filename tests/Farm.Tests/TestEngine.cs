@@ -12,6 +12,7 @@ namespace Farm.Tests
     static class TestEngine
     {
         public static readonly string RepoRoot = FindRoot();
+        static readonly string hostMap = Environment.GetEnvironmentVariable("FARM_HOST_MAP");
 
         static string FindRoot()
         {
@@ -21,12 +22,13 @@ namespace Farm.Tests
             return dir.FullName;
         }
 
-        /// <summary>Resets the loop and paths; returns the new persistent data folder.</summary>
+        /// <summary>Resets the loop, paths and host map (FARM_HOST_MAP); returns the new persistent data folder.</summary>
         public static string Fresh(RuntimePlatform platform = RuntimePlatform.LinuxPlayer)
         {
             EngineLoop.Reset();
             Application.platform = platform;
             Application.quitRequested = false;
+            Environment.SetEnvironmentVariable("FARM_HOST_MAP", hostMap);
             Application.dataPath = Path.Combine(RepoRoot, "Assets");
             string data = Path.Combine(Path.GetTempPath(), "farmtest-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(data);

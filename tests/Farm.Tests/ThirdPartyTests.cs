@@ -35,8 +35,7 @@ return before[1], before[2], before[3], before[4], before[5], before[6], before[
             TestEngine.Fresh();
             LuaState s = LuaRun.State();
             TextField field = new TextField { text = "ab cd" };
-            s.DoString("function typing(f) local e = FairyGUI.TypingEffect.New(f); e:Start(); return e end");
-            object effect = s.GetFunction("typing").Call(new object[] { field })[0];
+            object effect = LuaRun.Call(s, "local e = FairyGUI.TypingEffect.New(...); e:Start(); return e", field)[0];
             LuaFunction print = s.GetFunction("FairyGUI.TypingEffect.Print");
             Assert.Equal("", field.visibleText);
             Assert.Equal(new object[] { true }, print.Call(new[] { effect }));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
-using System.Threading;
 using LuaFramework;
 using StandIn;
 using UDP;
@@ -14,7 +13,6 @@ namespace Farm.Tests
     /// <summary>The update check on Android against the stand-in update server, whose version content is a copy of the shipped files.</summary>
     public class UpdateTests : IDisposable
     {
-        readonly string map = Environment.GetEnvironmentVariable("FARM_HOST_MAP");
         readonly string content = Path.Combine(Path.GetTempPath(), "farmcontent-" + Guid.NewGuid().ToString("N"));
         readonly UpdateServer server;
 
@@ -35,27 +33,8 @@ namespace Farm.Tests
         public void Dispose()
         {
             server.Dispose();
-            Environment.SetEnvironmentVariable("FARM_HOST_MAP", map);
             Application.version = "1.0";
             HttpDownLoadManager.Complete();
-        }
-
-        // Steps frames, letting real time pass (the requests are real HTTP), until the condition holds; at most ~10 s.
-        static bool Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 5000 && !condition(); i++)
-            {
-                EngineLoop.Step();
-                Thread.Sleep(1);
-            }
-            return condition();
-        }
-
-        static GameStartUp ToLogin()
-        {
-            GameStartUp s = StartupScene.Build();
-            Assert.True(Until(() => s.LoginObj.activeSelf));
-            return s;
         }
 
         // Writes a file of the server's version and returns its files.txt line.
@@ -86,7 +65,7 @@ namespace Farm.Tests
             server.result = 2;
             server.banhao = "ISBN 978-7-0000-0000-0";
 
-            GameStartUp s = ToLogin();
+            GameStartUp s = GameRun.ToLogin(5000);
             Assert.Equal("ISBN 978-7-0000-0000-0", s.BanHao.text);
             Assert.Equal("Game = { updated = true }", Local("lua/Logic/Game.lua"));
             Assert.Equal(new[] { "/3/files.txt", "/3/lua/Logic/Game.lua" }, server.Gets);
@@ -108,7 +87,7 @@ namespace Farm.Tests
             string list = string.Join("\r\n", shipped[0], shipped[1], changed, added, "../../" + outside + "|0") + "\r\n";
             File.WriteAllText(Path.Combine(content, "files.txt"), list);
             server.result = 2;
-            ToLogin();
+            GameRun.ToLogin(5000);
             Assert.Equal("print('new main')", Local("lua/Main.lua"));
             Assert.Equal("extra", Local("extra.txt"));
             Assert.Equal(new[] { "/3/extra.txt", "/3/files.txt", "/3/lua/Main.lua" }, Sorted(server.Gets));
@@ -121,7 +100,7 @@ namespace Farm.Tests
         {
             File.AppendAllText(Path.Combine(content, "files.txt"), Serve("a.bytes", "reset marker") + "\n");
             server.result = 2;
-            ToLogin();
+            GameRun.ToLogin(5000);
             Assert.Equal("reset marker", File.ReadAllText(Path.Combine(Application.persistentDataPath, "a.bytes")));
             Assert.False(File.Exists(Util.DataPath + "a.bytes"));
             // ResetApplication ran: the second check comes from a fresh GameManager and finds a.bytes in place.
@@ -132,11 +111,11 @@ namespace Farm.Tests
             var files = new List<DownLoadFileInfo> { new DownLoadFileInfo(server.url + "/3/late.txt", "sub/late.txt") };
             HttpDownLoadManager.Start(files);
             Assert.Equal(1, HttpDownLoadManager.TotalTasks);
-            Assert.True(Until(() => server.Gets.Contains("/3/late.txt")));
+            Assert.True(TestEngine.StepUntil(() => server.Gets.Contains("/3/late.txt"), 5000));
             EngineLoop.Step(3);
             Assert.Equal(0, HttpDownLoadManager.CompletedTasks);
             Serve("late.txt", "late");
-            Assert.True(Until(() => HttpDownLoadManager.CompletedTasks == 1));
+            Assert.True(TestEngine.StepUntil(() => HttpDownLoadManager.CompletedTasks == 1, 5000));
             Assert.Equal("late", Local("sub/late.txt"));
 
             NotiData done = null;
@@ -144,7 +123,7 @@ namespace Farm.Tests
             ev.evParams.AddRange(new object[] { server.url + "/3/a.bytes", "a.bytes" });
             File.Delete(Path.Combine(Application.persistentDataPath, "a.bytes"));
             ThreadManager.AddEvent(ev, d => done = d);
-            Assert.True(Until(() => done != null));
+            Assert.True(TestEngine.StepUntil(() => done != null, 5000));
             Assert.Equal("UpdateDownload", done.evName);
             Assert.Equal("a.bytes", done.evParam);
             Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "a.bytes")));
@@ -153,7 +132,7 @@ namespace Farm.Tests
         [Fact]
         public void InstalledVersionAboveTheSavedOneReExtractsAndTheSavedResourceVersionIsSent()
         {
-            ToLogin();
+            GameRun.ToLogin(5000);
             // (installed, saved) -> version sent, re-extracted
             var cases = new[] { ("2.0", "1.5", 0, true), ("1.7", "1.5", 7, true), ("1.0", "1.5", 5, false) };
             foreach (var (installed, saved, sent, extract) in cases)
@@ -163,7 +142,7 @@ namespace Farm.Tests
                 Application.version = installed;
                 PlayerPrefs.SetString("renvonor_Farm_Vec", saved);
                 PlayerPrefs.SetString("renvonor_finshABEnd_Vec", "x");
-                ToLogin();
+                GameRun.ToLogin(5000);
                 Assert.StartsWith("version=" + sent + "&", server.Checks[0]);
                 Assert.Equal(extract ? 2 : 1, server.Checks.Count);
                 Assert.Equal(extract ? installed : "x", PlayerPrefs.GetString("renvonor_finshABEnd_Vec"));
@@ -175,18 +154,18 @@ namespace Farm.Tests
         {
             server.drop = 4;
             GameStartUp s = StartupScene.Build();
-            Assert.True(Until(() => s.TipPanel.gameObject.activeSelf));
+            Assert.True(TestEngine.StepUntil(() => s.TipPanel.gameObject.activeSelf, 5000));
             Assert.Equal(4, server.Checks.Count);
             Assert.True(Time.time > 6f);   // waited 1, 2 and 3 s between the tries
             Assert.Contains("连接到服务器出错", s.TipTip.text);
             s.TipOk.onClick.Invoke();
-            Assert.True(Until(() => s.LoginObj.activeSelf));
+            Assert.True(TestEngine.StepUntil(() => s.LoginObj.activeSelf, 5000));
             Assert.Equal(5, server.Checks.Count);
 
             EngineLoop.Reset();
             server.result = 3;
             s = StartupScene.Build();
-            Assert.True(Until(() => s.TipPanel.gameObject.activeSelf));
+            Assert.True(TestEngine.StepUntil(() => s.TipPanel.gameObject.activeSelf, 5000));
             Assert.Contains("3", s.TipTip.text);
             s.TipOk.onClick.Invoke();
             Assert.Equal(server.url, Application.lastOpenedURL);
