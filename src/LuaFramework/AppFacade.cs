@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UDP;
 using UnityEngine;
@@ -27,13 +28,17 @@ namespace LuaFramework
 
         /// <summary>
         /// 启动: 在 "GameManager" 对象上添加全部管理器, GameXyFarmManager 最后 (它一醒来就开始启动流程).
-        /// 再次调用 (重启) 时先销毁旧对象, 清空注册表.
+        /// 再次调用 (重启) 时先销毁旧对象: 它的 OnDestroy 还要从注册表取到旧的管理器 (卸载旧网络, 关闭旧虚拟机),
+        /// 所以等它销毁之后再清空注册表, 重新启动.
         /// </summary>
         public void StartUp()
         {
             if (gameManager != null)
             {
                 Object.Destroy(gameManager);
+                GameStartUp.Instance.StartCoroutine(StartUpAfter(gameManager));
+                gameManager = null;
+                return;
             }
             m_Managers.Clear();
             gameManager = new GameObject("GameManager");
@@ -48,6 +53,15 @@ namespace LuaFramework
             AddManager<PurchaseRenvoNorManager>();
             GetManager<ResourceManager>("ResourceManager").Initialize();   //加载 AssetBundle 清单, 之后才能加载包
             AddManager<GameXyFarmManager>();
+        }
+
+        private IEnumerator StartUpAfter(GameObject old)
+        {
+            while (old != null)
+            {
+                yield return null;
+            }
+            StartUp();
         }
 
         private void AddManager<T>(GameObject go = null) where T : Component

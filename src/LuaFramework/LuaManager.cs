@@ -55,14 +55,5 @@ namespace LuaFramework
                 lua = null;
             }
         }
-
-        void OnDestroy()
-        {
-            //重启时注册表里已经是新的管理器, 旧对象的 GameXyFarmManager 关不到这个虚拟机, 自己关
-            if (facade.GetManager<LuaManager>("LuaManager") != this)
-            {
-                Close();
-            }
-        }
     }
 }

@@ -130,6 +130,27 @@ namespace Farm.Tests
         }
 
         [Fact]
+        public void RestartFromLuaOnTheDesktopUnloadsAndClosesTheOldVmOnceAndRunsTheNewGameInItsOwn()
+        {
+            TestEngine.Fresh();
+            GameRun.ToLogin();
+            LuaManager old = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
+            string unloads = Path.Combine(Application.persistentDataPath, "unloads.txt");
+            // The old VM's Unload leaves a mark outside the VM; the call that asks for the restart returns.
+            Assert.Equal(new object[] { "asked" }, GameRun.Lua("function Network.Unload()" +
+                " local f = io.open('" + unloads.Replace("\\", "/") + "', 'a') f:write('old ') f:close() end" +
+                " SDKManager.m_instance:ResetApplication() return 'asked'"));
+            Assert.True(TestEngine.StepUntil(() => AppFacade.Instance.GetManager<LuaManager>("LuaManager") != old));
+            EngineLoop.Step(5);
+            Assert.NotNull(Util.CallMethod("Network", "Login", "common", "after"));
+
+            Assert.Equal("old ", File.ReadAllText(unloads));
+            Assert.Null(old.CallFunction("tostring", 1));
+            Assert.Equal(new object[] { "after" }, GameRun.Lua("return Network.login.data"));
+            Assert.True(GameStartUp.Instance.LoginObj.activeSelf);
+        }
+
+        [Fact]
         public void InstalledVersionAboveTheSavedOneReExtractsAndTheSavedResourceVersionIsSent()
         {
             GameRun.ToLogin(5000);
