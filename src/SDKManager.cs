@@ -60,13 +60,17 @@ public class SDKManager : Manager
     }
 
     /// <summary>
-    /// 平台结果: 保留的回调调用一次并释放; 没有回调时只记日志
+    /// 平台结果: 保留的回调调用一次并释放; 没有回调时交给 Lua 的 SDK.OnResult(方法名, 值)
     /// </summary>
     private void Result(string method, string value)
     {
         Debug.Log("SDK result " + method + ": " + value);
         LuaFunction function;
-        if (!callbacks.TryGetValue(method, out function)) return;
+        if (!callbacks.TryGetValue(method, out function))
+        {
+            Util.CallMethod("SDK", "OnResult", method, value);
+            return;
+        }
         callbacks.Remove(method);
         function.Call(value);
         function.Dispose();
@@ -98,9 +102,9 @@ public class SDKManager : Manager
         Request("ShareUrlResult", function, "WxShareUrl", title, text, thumbImgName, imgName, contentUrl, isTimeLine, thumbImgByte);
     }
 
-    public void WxPay(string parameter, LuaFunction function) //没有对应的结果方法
+    public void WxPay(string parameter, LuaFunction function)
     {
-        Request("WxPay", function, "WxPay", parameter);
+        Request("WxPayResult", function, "WxPay", parameter);
     }
 
     public void GetUserlocation(LuaFunction function)
@@ -226,7 +230,7 @@ public class SDKManager : Manager
 
     public void SaveQRCodeToAlbum(Texture2D texture)
     {
-        Send("SaveQRCodeToAlbum", texture);
+        Send("SaveQRCodeToAlbum", texture.EncodeToPNG());
     }
 
     public void SetUpLoadPng(NTexture texture, string postUrl, string filename, int width, int height, string flag)
@@ -236,7 +240,7 @@ public class SDKManager : Manager
 
     public void SetUpLoadPng(Texture texture, string postUrl, string filename, int width, int height, string flag)
     {
-        Send("SetUpLoadPng", texture, postUrl, filename, width, height, flag);
+        Send("SetUpLoadPng", ((Texture2D)texture).EncodeToPNG(), postUrl, filename, width, height, flag);
     }
 
     public void TouTiaoInit(string index, string index2, int index3)
@@ -414,6 +418,11 @@ public class SDKManager : Manager
     public void AuthorizeToWx(string str)
     {
         Result("AuthorizeToWx", str);
+    }
+
+    public void WxPayResult(string result)
+    {
+        Result("WxPayResult", result);
     }
 
     public void SendTextResult(string message)

@@ -80,6 +80,21 @@ namespace Farm.Tests
         }
 
         [Fact]
+        public void ResultsNoFunctionWaitsForReachTheGamesLuaAndWxPayGetsItsResultOnce()
+        {
+            TestEngine.Fresh();
+            GameRun.ToLogin();
+            Application.platform = RuntimePlatform.Android;
+            GameRun.Lua("paid = {} SDKManager.m_instance:PlayAD_LK('reward_1')" +
+                " SDKManager.m_instance:WxPay('p', function(r) paid[#paid + 1] = r end)");
+            Device("PlayAD_CallBack_LK", "reward_1");
+            Device("WxPayResult", "paid");
+            Device("WxPayResult", "again");
+            Assert.Equal(new object[] { "reward_1", "paid", "again" },
+                GameRun.Lua("return SDK.results.PlayAD_CallBack_LK, table.concat(paid, ','), SDK.results.WxPayResult"));
+        }
+
+        [Fact]
         public void PlatformDecidesWhereRequestsGo()
         {
             Start(RuntimePlatform.Android);
