@@ -104,6 +104,8 @@ public static class StartupScene
         s.TipLogin = Child<Text>(login.transform, "TipLogin", true);
         s.WXLogin = Child<Button>(login.transform, "WXLogin", true);
         s.GuestBtn = Child<Button>(login.transform, "GuestBtn", true);
+        s.GuestBtn.onClick.AddListener(s.StartLoginCommon);
+        s.WXLogin.onClick.AddListener(() => SDKManager.m_instance.WxLogin());
         s.NickNameInput = Child<InputField>(login.transform, "NickNameInput", true);
         s.forceServerInput = Child<InputField>(login.transform, "forceServerInput", true);
         s.ToggleGuide = Child<Toggle>(login.transform, "ToggleGuide", true);

@@ -34,6 +34,23 @@ return ok1, ok2, err, ok3");
         }
 
         [Fact]
+        public void GuestAndWxTapsLogInThroughLua()
+        {
+            TestEngine.Fresh();
+            GameStartUp s = GameRun.ToLogin();
+            s.NickNameInput.text = "farmer_1";
+            s.GuestBtn.onClick.Invoke();
+            Assert.Equal(new object[] { "common", "farmer_1" }, GameRun.Lua("return Network.login.way, Network.login.data"));
+
+            Application.platform = RuntimePlatform.Android;
+            AndroidJavaObject.Calls.Clear();
+            s.WXLogin.onClick.Invoke();
+            Assert.Equal(new[] { "WxLogin()" }, AndroidJavaObject.Calls);
+            GameObject.Find("SDKManager").SendMessage("AuthorizeToWx", "c-9");
+            Assert.Equal(new object[] { "wx", "c-9" }, GameRun.Lua("return Network.login.way, Network.login.data"));
+        }
+
+        [Fact]
         public void LoadingBarMovesToItsTargetOverFramesAndHidesAtOne()
         {
             TestEngine.Fresh();
