@@ -124,6 +124,7 @@ public class FarmCameraMove : MonoBehaviour
             lastPos = a;
             return;
         }
+        bool pinchEnded = isPinch;
         isPinch = false;
         bool down;
         Vector2 pos;
@@ -138,6 +139,7 @@ public class FarmCameraMove : MonoBehaviour
             down = Input.GetMouseButton(0);
             pos = Input.mousePosition;
         }
+        if (pinchEnded) lastPos = pos;     //双指刚结束: 留下的手指从这里开始拖动, 不移动也没有惯性
         if (down && !isMouseDown)
         {
             isMouseDown = true;

@@ -167,6 +167,27 @@ namespace Farm.Tests
         }
 
         [Fact]
+        public void FingerLeftAfterAPinchStartsANewDragWithoutAJump()
+        {
+            Touch second = new Touch { fingerId = 1, position = new Vector2(1000, 360), phase = TouchPhase.Moved };
+            for (int i = 0; i < 3; i++)
+            {
+                Input.SetTouches(new Touch { fingerId = 0, position = new Vector2(600, 360), phase = TouchPhase.Moved }, second);
+                EngineLoop.Step();
+            }
+            Input.SetTouches(second);                                 // touch 0 lifts, the other stays
+            EngineLoop.Step(5);
+            At(new Vector3(0, 0, -10));
+            for (int i = 1; i <= 5; i++)                              // then it drags as one finger does
+            {
+                second.position = new Vector2(1000 + 20 * i, 360);
+                Input.SetTouches(second);
+                EngineLoop.Step();
+            }
+            At(new Vector3(-2, 0, -10));
+        }
+
+        [Fact]
         public void LockingModesHoldTheCameraAndBoundsKeepItIn()
         {
             Run("cam:setMoveSpeed('0.01')");
