@@ -132,7 +132,7 @@ namespace LuaFramework
                     {
                         WWW www = new WWW(infile);
                         yield return www;
-                        if (www.isDone)
+                        if (www.isDone && www.error == null)
                         {
                             File.WriteAllBytes(outfile, www.bytes);
                         }
@@ -316,9 +316,10 @@ namespace LuaFramework
                     checkVec.timeout = 6;
                 }
                 yield return checkVec.SendWebRequest();
-                if (!checkVec.isNetworkError)
+                if (!checkVec.isNetworkError && !checkVec.isHttpError)
                 {
                     Dictionary<string, object> dic = (Dictionary<string, object>)UnityEngine.UDP.Common.MiniJson.JsonDecode(checkVec.downloadHandler.text);
+                    checkVec.Dispose();
                     AppConst.IP = dic["ip"].ToString();
                     long result = (long)dic["result"];
                     long versionType = (long)dic["versionType"];
@@ -388,7 +389,7 @@ namespace LuaFramework
                         UnityWebRequest www = UnityWebRequest.Get(listUrl);
                         yield return www.SendWebRequest();
 
-                        if (!www.isNetworkError && www.downloadHandler.data.Length >= 1)
+                        if (!www.isNetworkError && !www.isHttpError && www.downloadHandler.data.Length >= 1)
                         {
                             is_CheckForUpdates = false;
                             if (!Directory.Exists(dataPath))
@@ -398,6 +399,7 @@ namespace LuaFramework
                             File.WriteAllBytes(dataPath + "files.txt", www.downloadHandler.data);
                             bool needReset = false;
                             string[] files = www.downloadHandler.text.Split('\n');
+                            www.Dispose();
                             List<DownLoadFileInfo> downFiles = new List<DownLoadFileInfo>();
                             for (int i = 0; i < files.Length; i++)
                             {
@@ -520,6 +522,7 @@ namespace LuaFramework
                 }
                 else
                 {
+                    checkVec.Dispose();
                     requestnumber++;
                     if (requestnumber > 3)
                     {

@@ -22,6 +22,7 @@ namespace StandIn
         public long version = 1;
         public string banhao;   // sent when not null
         public int drop;        // this many update POSTs get no answer (the connection is cut)
+        public int errors;      // this many update POSTs get an error page (status 500)
         // Content of the current version: GET /<version>/x reads folder/x.
         public string folder;
         public readonly List<string> Checks = new List<string>();   // bodies of update POSTs
@@ -67,12 +68,14 @@ namespace StandIn
                 ctx.Response.Abort();
                 return;
             }
-            ctx.Response.StatusCode = answer == null ? 404 : 200;
-            if (answer != null) ctx.Response.OutputStream.Write(answer, 0, answer.Length);
+            ctx.Response.StatusCode = answer == null ? 404 : answer == ErrorPage ? 500 : 200;
+            answer = answer ?? Encoding.UTF8.GetBytes("<html><body>404 Not Found</body></html>");
+            ctx.Response.OutputStream.Write(answer, 0, answer.Length);
             ctx.Response.Close();
         }
 
         static readonly byte[] Dropped = new byte[0];
+        static readonly byte[] ErrorPage = Encoding.UTF8.GetBytes("<html><body>500 Internal Server Error</body></html>");
 
         byte[] Answer(HttpListenerRequest request)
         {
@@ -87,6 +90,11 @@ namespace StandIn
                 {
                     drop--;
                     return Dropped;
+                }
+                if (errors > 0)
+                {
+                    errors--;
+                    return ErrorPage;
                 }
                 long posted;
                 long.TryParse(HttpUtility.ParseQueryString(body)["version"], out posted);

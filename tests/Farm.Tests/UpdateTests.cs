@@ -173,7 +173,9 @@ namespace Farm.Tests
         [Fact]
         public void UnansweredChecksWaitThenAskAndForcedUpdateStops()
         {
-            server.drop = 4;
+            // An error page is retried as a cut connection is.
+            server.errors = 1;
+            server.drop = 3;
             GameStartUp s = StartupScene.Build();
             Assert.True(TestEngine.StepUntil(() => s.TipPanel.gameObject.activeSelf, 5000));
             Assert.Equal(4, server.Checks.Count);
@@ -182,6 +184,19 @@ namespace Farm.Tests
             s.TipOk.onClick.Invoke();
             Assert.True(TestEngine.StepUntil(() => s.LoginObj.activeSelf, 5000));
             Assert.Equal(5, server.Checks.Count);
+
+            // An error page for the file list is not saved as the list: it asks, then fetches the list again.
+            EngineLoop.Reset();
+            server.result = 2;
+            File.Move(Path.Combine(content, "files.txt"), Path.Combine(content, "files.bak"));
+            s = StartupScene.Build();
+            Assert.True(TestEngine.StepUntil(() => s.TipPanel.gameObject.activeSelf, 5000));
+            Assert.Contains("获取更新列表失败", s.TipTip.text);
+            Assert.DoesNotContain("404", Local("files.txt"));
+            File.Move(Path.Combine(content, "files.bak"), Path.Combine(content, "files.txt"));
+            s.TipOk.onClick.Invoke();
+            Assert.True(TestEngine.StepUntil(() => s.LoginObj.activeSelf, 5000));
+            Assert.Equal(File.ReadAllText(Path.Combine(content, "files.txt")), Local("files.txt"));
 
             EngineLoop.Reset();
             server.result = 3;

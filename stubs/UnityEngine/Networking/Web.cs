@@ -18,6 +18,8 @@ namespace UnityEngine.Networking
         // In seconds; 0 waits as long as it takes.
         public int timeout { get; set; }
         public bool isNetworkError { get { return result != null && result.networkError; } }
+        // The server answered with an error status (4xx, 5xx).
+        public bool isHttpError { get { return result != null && !result.networkError && result.error != null; } }
         public string error { get { return result == null ? null : result.error; } }
         public DownloadHandler downloadHandler { get; private set; }
 
