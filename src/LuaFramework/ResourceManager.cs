@@ -173,9 +173,9 @@ namespace LuaFramework
                 // abname以.unity3d结尾
                 string[] strList = assetname.Split('/');
                 // Only the last path segment is the asset name, e.g. "ui/icons/coin" loads "coin";
-                // a trailing slash gives an empty name and a null result.
+                // a trailing slash gives an empty name and a null result, as does a bundle that fails to load.
                 string name = strList[strList.Length - 1];
-                if (name != null && name != "")
+                if (bundle != null && name != null && name != "")
                 {
                     asset = bundle.LoadAsset(name, type);
                 }
@@ -287,15 +287,14 @@ namespace LuaFramework
                     uri = Application.streamingAssetsPath + "/" + abname;
                 }
                 Util.LogWarning("LoadFile::>> " + uri);
-                // Dependencies load before the bundle itself; each is cached, so a shared
-                // dependency loads only once.
-                LoadDependencies(abname);
-
                 bundle = AssetBundle.LoadFromFile(uri);
                 if (bundle != null)
                 {
                     bundles.Add(abname, bundle);
                 }
+                // Dependencies load once the bundle is cached; each is cached, so a shared
+                // dependency, or two bundles that depend on each other, load only once.
+                LoadDependencies(abname);
             }
             else
             {

@@ -18,7 +18,7 @@ namespace Farm.Tests
     public class AssetTests : IDisposable
     {
         internal const string Manifest = "things.unity3d:\nmain.unity3d: mid.unity3d, base.unity3d\nmid.unity3d: base.unity3d\n" +
-            "base.unity3d:\nvmain.unity3d: ui.sd.unity3d\nui.sd.unity3d:\nui.hd.unity3d:\n";
+            "base.unity3d:\nvmain.unity3d: ui.sd.unity3d\nui.sd.unity3d:\nui.hd.unity3d:\nping.unity3d: pong.unity3d\npong.unity3d: ping.unity3d\n";
         readonly LuaState lua = LuaRun.State();
         readonly ResourceManager res;
         readonly LuaFunction rec;
@@ -28,7 +28,7 @@ namespace Farm.Tests
             res = Managers(Manifest);
             Bundle("things.unity3d", ("icon.png", new Texture2D(8, 4, TextureFormat.RGB24, false).EncodeToPNG()),
                 ("notes.txt", Txt("a\r\nb\rc\n\nd")), ("click.wav", Txt("")), ("shiny.mat", Txt("")), ("hero.prefab", Txt("")));
-            foreach (string b in new[] { "main", "mid", "base", "vmain", "ui.sd", "ui.hd" })
+            foreach (string b in new[] { "main", "mid", "base", "vmain", "ui.sd", "ui.hd", "ping", "pong" })
                 Bundle(b + ".unity3d", (b + ".txt", Txt(b)));
             lua.DoString("calls = {} function rec(...) calls[#calls + 1] = table.pack(...) end\n" +
                 "function got(i) local c = calls[i] if c then return table.unpack(c, 1, c.n) end end");
@@ -107,6 +107,9 @@ namespace Farm.Tests
             // Already loaded as a dependency: no second load.
             log = LuaRun.Errors(() => Assert.Equal("base", res.LoadAsset<TextAsset>("base", "base").text));
             Assert.Equal(0, Loads(log, "base"));
+            // Two bundles that depend on each other also load once each.
+            log = LuaRun.Errors(() => res.LoadAssetBundle("ping"));
+            Assert.Equal(new[] { 1, 1 }, new[] { "ping", "pong" }.Select(b => Loads(log, b)));
         }
 
         [Fact]
