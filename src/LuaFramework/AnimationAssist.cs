@@ -19,6 +19,8 @@ namespace LuaFramework
             AnimationClip clip = anim.GetCurrentAnimatorClipInfo(layerindex)[animindex].clip;
             animEvent.time = clip.length * ratio;
             animEvent.functionName = "AnimEvent";
+            // An earlier call's event on this clip is dropped, so only the latest ratio calls back.
+            clip.events = System.Array.FindAll(clip.events, e => e.functionName != animEvent.functionName);
             clip.AddEvent(animEvent);
             anim.Play(clip.name);
         }
@@ -32,6 +34,7 @@ namespace LuaFramework
             {
                 luafun.Call();
                 luafun.Dispose();
+                luafun = null;
             }
 
         }

@@ -16,7 +16,7 @@ namespace UnityEngine
     {
         readonly List<AnimationEvent> m_events = new List<AnimationEvent>();
         public float length { get; set; }
-        public AnimationEvent[] events { get { return m_events.ToArray(); } }
+        public AnimationEvent[] events { get { return m_events.ToArray(); } set { m_events.Clear(); m_events.AddRange(value); } }
         public void AddEvent(AnimationEvent evt) { m_events.Add(evt); }
     }
 

@@ -45,6 +45,13 @@ namespace Farm.Tests
                 Assert.Equal("1,1", calls());
                 EngineLoop.Step(120);
                 Assert.Equal("1,1", calls());
+
+                // Asked again on the 2 s clip at 0.75: only the new event fires, at 1.5 s, not the earlier one at 1 s.
+                assist.CreatAnimEvent(0.75f, lua.GetFunction("fa"), 0, 0);
+                EngineLoop.Step(44);
+                Assert.Equal("1,1", calls());
+                EngineLoop.Step(1);
+                Assert.Equal("2,1", calls());
             }
             finally
             {
