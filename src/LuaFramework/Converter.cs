@@ -80,11 +80,7 @@ namespace LuaFramework
             return value;
         }
 
-        /// <summary>
-        /// Both products equal 8, the bit width of one byte: C_SHORT * 4 and C_INT * 2.
-        /// </summary>
-        const int C_SHORT = 2;
-        const int C_INT = 4;
+        const int BYTE_BITS = 8;
 
         public static UInt16 GetLittleEndian(UInt16 value)
         {
@@ -106,10 +102,10 @@ namespace LuaFramework
         {
             // Moves byte i to position 3 - i, e.g. 0x11223344 becomes 0x44332211; the 0xff mask
             // drops sign bits shifted in from a negative value.
-            return (int)(((value >> (0 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 3) |
-                            ((value >> (1 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 2) |
-                            ((value >> (2 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 1) |
-                            ((value >> (3 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 0));
+            return (int)(((value >> (0 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 3) |
+                            ((value >> (1 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 2) |
+                            ((value >> (2 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 1) |
+                            ((value >> (3 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 0));
         }
 
         static Int64 swapByteOrder(Int64 value)
@@ -117,14 +113,14 @@ namespace LuaFramework
             // Shifting the unsigned form keeps all 64 bits through the ors, e.g.
             // 0x0102030405060708 becomes 0x0807060504030201.
             UInt64 uvalue = (UInt64)value;
-            return (Int64)(((uvalue >> (0 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 7) |
-                            ((uvalue >> (1 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 6) |
-                            ((uvalue >> (2 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 5) |
-                            ((uvalue >> (3 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 4) |
-                            ((uvalue >> (4 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 3) |
-                            ((uvalue >> (5 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 2) |
-                            ((uvalue >> (6 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 1) |
-                            ((uvalue >> (7 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 0)
+            return (Int64)(((uvalue >> (0 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 7) |
+                            ((uvalue >> (1 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 6) |
+                            ((uvalue >> (2 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 5) |
+                            ((uvalue >> (3 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 4) |
+                            ((uvalue >> (4 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 3) |
+                            ((uvalue >> (5 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 2) |
+                            ((uvalue >> (6 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 1) |
+                            ((uvalue >> (7 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 0)
                             );
         }
 
@@ -132,16 +128,16 @@ namespace LuaFramework
         {
             // The ushort is promoted to int for the shifts, then cast back; e.g. 0x1234 becomes
             // 0x3412.
-            return (UInt16)(((value >> (0 * (C_SHORT * 4))) & 0xff) << ((C_SHORT * 4) * 1) |
-                            ((value >> (1 * (C_SHORT * 4))) & 0xff) << ((C_SHORT * 4) * 0));
+            return (UInt16)(((value >> (0 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 1) |
+                            ((value >> (1 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 0));
         }
 
         static UInt32 swapByteOrder(UInt32 value)
         {
-            return (((value >> (0 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 3) |
-                            ((value >> (1 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 2) |
-                            ((value >> (2 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 1) |
-                            ((value >> (3 * (C_INT * 2))) & 0xff) << ((C_INT * 2) * 0));
+            return (((value >> (0 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 3) |
+                            ((value >> (1 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 2) |
+                            ((value >> (2 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 1) |
+                            ((value >> (3 * BYTE_BITS)) & 0xff) << (BYTE_BITS * 0));
         }
 
 
