@@ -40,7 +40,7 @@ namespace LuaFramework
             Util.GetPackBehindFlag();
             Util.InitPackageState();
             CheckExtractResource();
-            Screen.sleepTimeout = (int)UnityEngine.SleepTimeout.NeverSleep;   //安卓机则一直保持常亮   
+            Screen.sleepTimeout = SleepTimeout.NeverSleep;   //安卓机则一直保持常亮   
         }
 
         /// <summary>

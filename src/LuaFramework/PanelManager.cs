@@ -133,7 +133,7 @@ namespace LuaFramework
         // Take a shot immediately
         Texture2D CaptureScreen(RectTransform rect)
         {
-            Texture2D tex = new Texture2D((int)Screen.width, (int)Screen.height, TextureFormat.RGB24, false);
+            Texture2D tex = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
             tex.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
             tex.Apply();
 
