@@ -167,19 +167,16 @@ namespace LuaFramework
             }
 
             UnityEngine.Object asset = null;
-            new Action(() =>
+            AssetBundle bundle = LoadAssetBundle(abname);
+            // abname以.unity3d结尾
+            string[] strList = assetname.Split('/');
+            // Only the last path segment is the asset name, e.g. "ui/icons/coin" loads "coin";
+            // a trailing slash gives an empty name and a null result, as does a bundle that fails to load.
+            string name = strList[strList.Length - 1];
+            if (bundle != null && name != null && name != "")
             {
-                AssetBundle bundle = LoadAssetBundle(abname);
-                // abname以.unity3d结尾
-                string[] strList = assetname.Split('/');
-                // Only the last path segment is the asset name, e.g. "ui/icons/coin" loads "coin";
-                // a trailing slash gives an empty name and a null result, as does a bundle that fails to load.
-                string name = strList[strList.Length - 1];
-                if (bundle != null && name != null && name != "")
-                {
-                    asset = bundle.LoadAsset(name, type);
-                }
-            })();
+                asset = bundle.LoadAsset(name, type);
+            }
             return asset;
         }
 
